@@ -1478,6 +1478,10 @@ namespace TTRec録画予約表作成ソフト
                     cmdTimeAutoX.Visible = true;
                     cmdTimeAutoX.PerformClick();
                     cmdTimeAutoX.Visible = false;
+                    if (chkScheduleEXE.Checked == true)
+                    {
+                        chkScheduleEXE_CheckedChanged(chkScheduleEXE, EventArgs.Empty);
+                    }
                     chkScheduleEXE.Checked = true;
                 }
                 TimeInter1s = false;
@@ -1503,6 +1507,7 @@ namespace TTRec録画予約表作成ソフト
                 if (File.GetLastWriteTime(Application.StartupPath + "/" + "Files_Setting.txt") != Files_SettingUpdateTime)
                 {
                     FilesSetupUp = true;
+                    Files_SettingUpdateTime = File.GetLastWriteTime(Application.StartupPath + "/" + "Files_Setting.txt");
                     int i;
                     String s;
                     // Files_Setting.txtを新規取得
@@ -1649,12 +1654,15 @@ namespace TTRec録画予約表作成ソフト
 
                         if (cbxScdCalc[y].Checked == true)
                         {
-                            cbxScdCalc[y].Text = cbxScdCalc[y].Text + ReserveDataUpdateTime[y].ToString("yyyy/MM/dd HH:mm");
                             UpDating = true;
 
                             cbxScdCalc[y].BackColor = Color.Crimson;
                             cbxScdCalc[y].Refresh();
                         }
+                    }
+                    if (cbxScdCalc[y].Checked == true)
+                    {
+                        cbxScdCalc[y].Text = cbxScdCalc[y].Text + ReserveDataUpdateTime[y].ToString("yyyy/MM/dd HH:mm");
                     }
                 }
 
@@ -1676,6 +1684,7 @@ namespace TTRec録画予約表作成ソフト
                     if (FilesSetupUp == true | UpDating == true)
                     {
                         cmdTimeAutoExeClicTime = DateTime.Now;
+                        dtNow = DateTime.Now;
                         int OffGN;
                         int SleepGN;
                         int StopGN;
@@ -2318,6 +2327,12 @@ namespace TTRec録画予約表作成ソフト
                 }
             }
 
+            // The after-hours may be negative, so only an empty box or a lone minus sign falls back.
+            if (txtTimeAfterHour.Text == "" | txtTimeAfterHour.Text == "-")
+            {
+                txtTimeAfterHour.Text = "0";
+            }
+
             // The first pass only counts carriage returns to size the arrays. A final line without
             // a line ending is not counted, yet the second pass still reads it.
             ReserveGN = 0;
@@ -2521,9 +2536,8 @@ namespace TTRec録画予約表作成ソフト
             //前計算までの恒久スケジュールはStartRec[ReserveGN + 1], EndRec[ReserveGN + 1]に追加する
             for (int ii = 1; ii <= 24; ii++)
             {
-                // dtNow is set only in the timer's cmdTimeAutoEXE branch. When the calculation
-                // runs from the reservation-change path, the dtNow of the last manual calculation
-                // is used.
+                // dtNow is the time of this calculation: set by 計算 and by the reservation-change
+                // path of the minute tick.
                 if (EndRecPre[ii] + new TimeSpan(0, int.Parse(txtTimeAutoXhungoMinutesPre), 0) >= dtNow)
                 {
                     StartRec[ReserveGN + 1] = StartRecPre[ii];
@@ -2548,6 +2562,11 @@ namespace TTRec録画予約表作成ソフト
                     }
                 }
             }
+
+            // Slot 0 is the read-only first column of the table and shows when this calculation
+            // was triggered.
+            ScheduleTimeCalc[0] = cmdTimeAutoExeClicTime;
+            ScheduleTime[0] = cmdTimeAutoExeClicTime;
 
             //予約が１つもない場合
             if (ReserveGN == 0)
@@ -2574,7 +2593,7 @@ namespace TTRec録画予約表作成ソフト
                 {
                     for (int i = 1; i <= ReserveGN; i++)
                     {
-                        for (int j = i + 1; j <= ReserveGN + 1; j++)
+                        for (int j = 1; j <= ReserveGN + 1; j++)
                         {
                             if (i != j & StartRec[i] != new DateTime(2099, 1, 1, 1, 1, 1) & EndRec[i] != new DateTime(2099, 1, 1, 1, 1, 1) & StartRec[j] != new DateTime(2099, 1, 1, 1, 1, 1) & EndRec[j] != new DateTime(2099, 1, 1, 1, 1, 1))
                             {
@@ -2616,11 +2635,6 @@ namespace TTRec録画予約表作成ソフト
                     }
                 }
 
-
-                // Slot 0 is the read-only first column of the table and shows when this
-                // calculation was triggered.
-                ScheduleTimeCalc[0] = cmdTimeAutoExeClicTime;
-                ScheduleTime[0] = cmdTimeAutoExeClicTime;
                 TimerSetN = 0;
                 //次の録画時刻をタイマにセットする（録画中は次回録画終了時にもセット）
                 for (int i = 1; i <= ReserveGN + 1; i++)
