@@ -67,6 +67,19 @@ namespace TTRec録画予約表作成ソフト.Tests
         public static void Call(object o, string name) =>
             o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, new object[] { o, EventArgs.Empty });
 
+        /// <summary>Runs the action and gives every message box it opens the answer.</summary>
+        public static void Answer(DialogResult answer, Action action)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    box.DialogResult = answer;
+            };
+            timer.Start();
+            try { action(); } finally { timer.Dispose(); }
+        }
+
         public static T Opened<T>() where T : Form => Application.OpenForms.OfType<T>().Last();
 
         public static void CloseAll()
