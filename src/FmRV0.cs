@@ -110,8 +110,8 @@ namespace TTRec録画予約表作成ソフト
         /// <summary>
         /// Polls the settings file, the story file and each enabled tuner's reserve file. If any
         /// last-write time differs from the one stored, and AutoView is checked, it rebuilds the
-        /// table through cmdListView. The stored times are updated even when AutoView is off, so
-        /// those changes are not picked up later.
+        /// table through cmdListView. The stored times are updated even when AutoView is off;
+        /// ticking AutoView again makes the next tick rebuild.
         /// </summary>
         private void tmrClock_Tick(object sender, EventArgs e)
         {
@@ -212,11 +212,12 @@ namespace TTRec録画予約表作成ソフト
         /// </summary>
         private void cmdListView_Click(object sender, EventArgs e)
         {
+            TableMakedTime = DateTime.Now;
             Size = new Size(1216, 988);
             AutoScroll = false;
             lblStartupPath.Text = Application.StartupPath;
-              // New path labels are added to Controls on every rebuild. The old ones are not
-              // removed.
+              // New path labels are added to Controls on every rebuild, in place of the old ones.
+              if (LblTTRecPath != null) foreach (Label old in LblTTRecPath) Controls.Remove(old);
               LblTTRecPath = new Label[25];
             cbxTotalView = new CheckBox[25];
             TvService = new string[25];
@@ -311,8 +312,7 @@ namespace TTRec録画予約表作成ソフト
 
             if (chkAutoView.Checked == true)
             {
-                // The date in the title is TableMakedTime, which is set once at load, not the time
-                // of this rebuild.
+                // The date in the title is TableMakedTime, the time of this rebuild.
                 Text = "Autolist of TTRec's Recording reservation" + TableMakedTime.ToString("  yyyy年MM月dd日(dddd)tthh時mm分作成");
             }
             if (chkAutoView.Checked == false)
@@ -354,12 +354,6 @@ namespace TTRec録画予約表作成ソフト
                             this.ForeColor = Color.DarkGreen;
                             break;
                     }
-                }
-                else
-                {
-                    // This branch runs for every tuner that does not match. A match followed by
-                    // later non-matching tuners ends with black text again.
-                    this.ForeColor = Color.Black;
                 }
             }
             TunerViewN = 0;
@@ -735,10 +729,10 @@ namespace TTRec録画予約表作成ソフト
                     FirstDay[ij_] = new DateTime(int.Parse(Story[4, ij_]), int.Parse(Story[5, ij_]), int.Parse(Story[6, ij_]));
                     if(Story[2,ij_] !="" & Story[2,ij_] != null  & Story[3, ij_] !="" & Story[3, ij_] != null)
                     {
-                        // Last day = first day + (7 / per week) × (episodes − 1 + breaks). The
-                        // division is integer division. With 12 episodes, 1 episode a week and 2
-                        // breaks: 7 × 13 = 91 days. With 2 a week, the step is 3 days, not 3.5.
-                        LastDay[ij_] = FirstDay[ij_].AddDays(7 / int.Parse(Story[19, ij_]) * (int.Parse(Story[2, ij_]) - 1 + int.Parse(Story[3, ij_])));
+                        // Last day = first day + (7 / per week) × (episodes − 1 + breaks). With
+                        // 12 episodes, 1 episode a week and 2 breaks: 7 × 13 = 91 days. With 2 a
+                        // week, the step is 3.5 days.
+                        LastDay[ij_] = FirstDay[ij_].AddDays(7.0 / int.Parse(Story[19, ij_]) * (int.Parse(Story[2, ij_]) - 1 + int.Parse(Story[3, ij_])));
                     }
                     else
                     {
@@ -941,7 +935,7 @@ namespace TTRec録画予約表作成ソフト
                                 }
                                 else
                                 {
-                                    if (StartRec[ijb] < StartRec[ic] && EndRec[ijb] >= StartRec[ic] && EndRec[ijb] <= EndRec[ic])
+                                    if (StartRec[ijb] < StartRec[ic] && EndRec[ijb] >= StartRec[ic] && EndRec[ijb] < EndRec[ic])
                                     {
                                         DuplicateTime[ic] = DuplicateTime[ic] + (EndRec[ijb] - StartRec[ic]);
                                     }
@@ -1034,10 +1028,10 @@ namespace TTRec録画予約表作成ソフト
                 {
                     if (i == 2)
                     {
-                        // The weekday is taken 30 s after the start, so a recording starting at
-                        // 23:59:30 or later is listed under the next day. The string starts with
-                        // Sunday to match DayOfWeek values 0 to 6.
-                        dataGridView1[i - 1, ij - 1].Value = StartRec[ij].ToString("yyyy/MM/dd") + " " + "日月火水木金土".Substring((int)StartRec[ij].AddSeconds(30).DayOfWeek, 1);
+                        // The date and weekday are taken 30 s after the start, so a recording
+                        // starting at 23:59:30 or later is listed under the next day. The string
+                        // starts with Sunday to match DayOfWeek values 0 to 6.
+                        dataGridView1[i - 1, ij - 1].Value = StartRec[ij].AddSeconds(30).ToString("yyyy/MM/dd") + " " + "日月火水木金土".Substring((int)StartRec[ij].AddSeconds(30).DayOfWeek, 1);
                     }
                 }
             }
@@ -1198,11 +1192,11 @@ namespace TTRec録画予約表作成ソフト
                                       // breaks). The 1.5 numbers the first broadcast 1 and rounds
                                       // to the nearest step. For example, 14 days after the first,
                                       // weekly, no breaks: (int)(1.5 + 2) = 3.
-                                      dataGridView1[7, ij - 1].Value = ((int)(1.5 + (StartRec[ij]-FirstDay[ic]).TotalDays / (7 / int.Parse(Story[19, ic])) - int.Parse(Story[3, ic]))).ToString() +"/"+ Story[2, ic];
+                                      dataGridView1[7, ij - 1].Value = ((int)(1.5 + (StartRec[ij]-FirstDay[ic]).TotalDays / (7.0 / int.Parse(Story[19, ic])) - int.Parse(Story[3, ic]))).ToString() +"/"+ Story[2, ic];
                                     }
                                     else
                                     {
-                                        dataGridView1[7, ij - 1].Value = ((int)(1.5 + (StartRec[ij] - FirstDay[ic]).TotalDays / (7 / int.Parse(Story[19, ic])) - int.Parse(Story[3, ic]))).ToString() + "/？";
+                                        dataGridView1[7, ij - 1].Value = ((int)(1.5 + (StartRec[ij] - FirstDay[ic]).TotalDays / (7.0 / int.Parse(Story[19, ic])) - int.Parse(Story[3, ic]))).ToString() + "/？";
                                     }
                                     dataGridView1[10, ij - 1].Value = FirstDay[ic].ToString("yyyy/MM/dd"); //First
                                     if(LastDay[ic] == new DateTime(1, 1, 1, 1, 1, 1))
@@ -1434,7 +1428,7 @@ namespace TTRec録画予約表作成ソフト
         /// </summary>
         private void Button2_Click(object sender, EventArgs e)
         {
-            if (TextBoxExport.Text != ""  & TextBoxExport.Text != "Files_Setting" & TextBoxExport.Text != "Ch_Name_and_ID" & TextBoxExport.Text != "Queries_TunerNo" & TextBoxExport.Text != "Reserves_TunerNo" & TextBoxExport.Text != "Memo1" & TextBoxExport.Text != "Story")
+            if (TextBoxExport.Text != ""  & TextBoxExport.Text != "Files_Setting" & TextBoxExport.Text != "Ch_Name_and_ID" & TextBoxExport.Text != "Queries_TunerNo" & TextBoxExport.Text != "Reserves_TunerNo" & TextBoxExport.Text != "Memo1" & TextBoxExport.Text != "Story" & TextBoxExport.Text != "Schedule")
             {
                 string strConsifurationPathEx = lblStartupPath.Text + "/" + TextBoxExport.Text + ".txt";
                 Encoding enc = System.Text.Encoding.GetEncoding("shift_jis");
@@ -1581,6 +1575,8 @@ namespace TTRec録画予約表作成ソフト
             if (chkAutoView.Checked == true)
             {
                 Text = "Autolist of TTRec's Recording reservation" + TableMakedTime.ToString("  yyyy年MM月dd日(dddd)tthh時mm分作成");
+                // Changes seen while AutoView was off are not rebuilt yet, so the next tick rebuilds.
+                Files_SettingUpdateTime = DateTime.Parse("1601/01/01 0:00:00");
             }
             if (chkAutoView.Checked == false)
             {
@@ -1620,10 +1616,6 @@ namespace TTRec録画予約表作成ソフト
                             this.ForeColor = Color.DarkGreen;
                             break;
                     }
-                }
-                else
-                {
-                    this.ForeColor = Color.Black;
                 }
             }
         }

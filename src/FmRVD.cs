@@ -260,6 +260,7 @@ namespace TTRec録画予約表作成ソフト
         {
             // The size is set back to the maximum before building, so the grid is sized from a
             // known form size.
+            TableMakedTime = DateTime.Now;
             this.Size = new System.Drawing.Size(1216, 988); // データグリッドが大きくならないように最小のサイズにしてから、表示を開始することにする
             this.AutoScroll = false;
 
@@ -271,8 +272,9 @@ namespace TTRec録画予約表作成ソフト
             this.tmrClock.Interval = 60000;
 
 
-            // A new set of 25 labels is added to Controls on every rebuild. The earlier sets stay
-            // in the collection.
+            // A new set of 25 labels is added to Controls on every rebuild, in place of the
+            // earlier set.
+            if (LblTTRecPath != null) foreach (Label old in LblTTRecPath) this.Controls.Remove(old);
             LblTTRecPath = new Label[25];
             cbxTotalView = new CheckBox[25];
             TvService = new string[25];
@@ -443,13 +445,6 @@ namespace TTRec録画予約表作成ソフト
                             break;
                         }
                     }
-                }
-                else
-                {
-                    // This runs for every tuner that does not match, so it may reset a colour set
-                    // by an earlier match. The colour that remains comes from the last tuner
-                    // checked.
-                    this.ForeColor = Color.Black;
                 }
             }
 
@@ -873,7 +868,7 @@ namespace TTRec録画予約表作成ソフト
                         int.Parse(Story[5, Ri]), int.Parse(Story[6, Ri]));
                     if (Story[2, Ri] != "" & Story[2, Ri] != null & Story[3, Ri] != "" &
                         Story[3, Ri] != null)
-                        LastDay[Ri] = FirstDay[Ri].AddDays(7 / int.Parse(Story[19, Ri]) *
+                        LastDay[Ri] = FirstDay[Ri].AddDays(7.0 / int.Parse(Story[19, Ri]) *
                                                            (int.Parse(Story[2, Ri]) - 1 +
                                                             int.Parse(Story[3, Ri])));
                     else
@@ -1096,7 +1091,7 @@ namespace TTRec録画予約表作成ソフト
                                     // 00:15:00.
                                     if (StartRec[V] < StartRec[X] &
                                         StEnd[V] >= StartRec[X] &
-                                        StEnd[V] <= StEnd[X])
+                                        StEnd[V] < StEnd[X])
                                     {
                                         DuplicateTime[X] = DuplicateTime[X].Add(
                                             StEnd[V] - StartRec[X]);
@@ -1205,7 +1200,7 @@ namespace TTRec録画予約表作成ソフト
                     if (iR == 2)
                     {
                         // 日付と曜日
-                        dataGridView1[iR - 1, jR - 1].Value = StartRec[jR].ToString("yyyy/MM/dd") + ' ' +
+                        dataGridView1[iR - 1, jR - 1].Value = StartRec[jR].AddSeconds(30).ToString("yyyy/MM/dd") + ' ' +
                                                               "日月火水木金土".Substring(
                                                                   int.Parse((StartRec[jR].AddSeconds(30)
                                                                       .DayOfWeek).ToString("d")),
@@ -1386,13 +1381,13 @@ namespace TTRec録画予約表作成ソフト
                             if (Story[2, tx] != "" && Story[2, tx] != null)
                                 dataGridView1[7, jR - 1].Value = ((int)(1.5 +
                                                                         (StartRec[jR] - FirstDay[tx]).TotalDays /
-                                                                        (7 / int.Parse(Story[19, tx])) -
+                                                                        (7.0 / int.Parse(Story[19, tx])) -
                                                                         int.Parse(Story[3, tx]))) + "/" +
                                                                  Story[2, tx];
                             else
                                 dataGridView1[7, jR - 1].Value = ((int)(1.5 +
                                                                         (StartRec[jR] - FirstDay[tx]).TotalDays /
-                                                                        (7 / int.Parse(Story[19, tx])) -
+                                                                        (7.0 / int.Parse(Story[19, tx])) -
                                                                         int.Parse(Story[3, tx]))) + "/" +
                                                                  "？";
 
@@ -1772,7 +1767,7 @@ namespace TTRec録画予約表作成ソフト
                 TextBoxExport.Text != "Ch_Name_and_ID" &&
                 TextBoxExport.Text != "Queries_TunerNo" &&
                 TextBoxExport.Text != "Reserves_TunerNo" && TextBoxExport.Text != "Memo1" &&
-                TextBoxExport.Text != "Story")
+                TextBoxExport.Text != "Story" && TextBoxExport.Text != "Schedule")
             {
                 string FoundPathSt = lblStartupPath.Text + @"/" + TextBoxExport.Text + @".txt";
                 var FoundTVformatST = Encoding.GetEncoding("shift_jis");
@@ -1959,8 +1954,13 @@ namespace TTRec録画予約表作成ソフト
         private void chkAutoView_CheckedChanged(object sender, EventArgs e)
         {
             if (this.chkAutoView.Checked == true)
+            {
                 this.Text = "D Autolist of TTRec's Recording reservation" +
                             DateTime.Now.ToString("  yyyy年MM月dd日(dddd)tthh時mm分作成");
+                // Changes seen while AutoView was off are not rebuilt yet, so the next tick
+                // rebuilds.
+                Files_SettingUpdateTime = DateTime.Parse("1601/01/01 0:00:00");
+            }
 
             if (this.chkAutoView.Checked == false)
                 this.Text = "D List of TTRec's Recording reservation" +
@@ -2010,10 +2010,6 @@ namespace TTRec録画予約表作成ソフト
                             break;
                         }
                     }
-                }
-                else
-                {
-                    this.ForeColor = Color.Black;
                 }
             }
         }
