@@ -296,9 +296,8 @@ namespace TTRec録画予約表作成ソフト
                     var objSrIni = new StreamReader(lblTTRecPath[cnt].Text.Substring(0, lblTTRecPath[cnt].Text.Length - 12) + ".ini", Encoding.GetEncoding("shift_jis"));
                     string value = "";
                     int ExeFileLRecGN = 0;
-                    // StartMargin and EndMargin are shared fields, so after this loop they hold
-                    // the values from the last checked tuner's ini. Those values fill every row
-                    // whose margin is "-1".
+                    // StartMargin and EndMargin hold this tuner's ini values while its rows are
+                    // read, and fill each of its rows whose margin is "-1".
                     while (objSrIni.Peek() >= 0)
                     {
                         value = objSrIni.ReadLine();
@@ -376,6 +375,16 @@ namespace TTRec録画予約表作成ソフト
                         if (cnt >= 10)
                         {
                             TSr[20, jQ] = Convert.ToString(cnt);
+                        }
+                        // "-1" means "use the tuner default", so the margin read from the ini is shown
+                        // instead.
+                        if (TSr[12, jQ] == "-1")
+                        {
+                            TSr[12, jQ] = StartMargin;
+                        }
+                        if (TSr[13, jQ] == "-1")
+                        {
+                            TSr[13, jQ] = EndMargin;
                         }
                     }
 
@@ -488,24 +497,8 @@ namespace TTRec録画予約表作成ソフト
                 }
                 TSp[5, jQ].Text = TSr[10, jQ];
                 TSp[6, jQ].Text = TSr[7, jQ] + "～" + TSr[8, jQ];
-                // "-1" means "use the tuner default", so the margin read from the ini is shown
-                // instead.
-                if (TSr[12, jQ] == "-1")
-                {
-                    TSp[7, jQ].Text = StartMargin ;
-                }
-                else
-                {
-                    TSp[7, jQ].Text = TSr[12, jQ] ;
-                }
-                if (TSr[13, jQ] == "-1")
-                {
-                    TSp[8, jQ].Text = EndMargin ;
-                }
-                else
-                {
-                    TSp[8, jQ].Text = TSr[13, jQ] ;
-                }
+                TSp[7, jQ].Text = TSr[12, jQ] ;
+                TSp[8, jQ].Text = TSr[13, jQ] ;
                 TSp[9, jQ].Text = TSr[18, jQ];
                 TSp[10, jQ].Text = TSr[19, jQ];
                 TSp[11, jQ].BackColor = Color.Snow;
