@@ -42,13 +42,12 @@ namespace TTRec録画予約表作成ソフト
         #endregion
 
         /// <summary>
-        /// Set whenever the current cell moves or a sort runs, and cleared after a write.
+        /// Set whenever the current cell moves, a sort or 頭 runs, and cleared after a write.
         /// cmdClose_Click asks whether to save only while this is true.
         /// </summary>
         bool StoryP_Changed = false;
         /// <summary>
-        /// Sized 151, so slots 1..150 match grid rows 0..149 in every method except the Load loop,
-        /// which uses the row index directly.
+        /// Sized 151, so slots 1..150 match grid rows 0..149 in every method.
         /// </summary>
         DateTime[] FirstDay;
         internal System.Windows.Forms.Button ButtonPrint;
@@ -305,8 +304,8 @@ namespace TTRec録画予約表作成ソフト
             //ボタンの色
             cmdStoryRead.BackColor = System.Drawing.Color.DeepSkyBlue;
 
-            // Same checks as cmdStoryColorDisp_Click, but here row i uses FirstDay[i] and
-            // weekNumber[i] rather than i+1.
+            // Same checks as cmdStoryColorDisp_Click: row i uses FirstDay[i + 1] and
+            // weekNumber[i + 1].
             for (int i = 0; i <= 149; i++)
             {
                 DayOK = 0;
@@ -376,16 +375,16 @@ namespace TTRec録画予約表作成ソフト
                 if (DayOK == 1)
                 {
                     // Time is left out, so FirstDay holds only the calendar date.
-                    FirstDay[i] = new DateTime(int.Parse(dGV1[12, i].Value.ToString()), int.Parse(dGV1[13, i].Value.ToString()), int.Parse(dGV1[14, i].Value.ToString()), 0, 0, 0);
-                    weekNumber[i] = (int)FirstDay[i].DayOfWeek;
+                    FirstDay[i + 1] = new DateTime(int.Parse(dGV1[12, i].Value.ToString()), int.Parse(dGV1[13, i].Value.ToString()), int.Parse(dGV1[14, i].Value.ToString()), 0, 0, 0);
+                    weekNumber[i + 1] = (int)FirstDay[i + 1].DayOfWeek;
                     // DayOfWeek 0..6 picks Sunday..Saturday from the seven-character string.
-                    dGV1[17, i].Value = "日月火水木金土".Substring((int)weekNumber[i], 1);
+                    dGV1[17, i].Value = "日月火水木金土".Substring((int)weekNumber[i + 1], 1);
 
                     for (int j = 0; j <= 19; j++)
                     {
                         // One background colour per weekday, applied to all 20 cells of the row.
                         // The same table appears in cmdStoryColorDisp_Click.
-                        switch ((int)FirstDay[i].DayOfWeek)
+                        switch ((int)FirstDay[i + 1].DayOfWeek)
                         {
                             case 0:
                                 dGV1[j, i].Style.BackColor = System.Drawing.Color.Yellow;
@@ -415,7 +414,7 @@ namespace TTRec録画予約表作成ソフト
                 {
                     // 99 marks an undated row. The weekday sort relies on 99 being larger than
                     // 0..6 so these rows end up last.
-                    weekNumber[i] = 99;
+                    weekNumber[i + 1] = 99;
                     dGV1[17, i].Value = "";
                     for (int j = 0; j <= 19; j++)
                     {
@@ -483,6 +482,10 @@ namespace TTRec録画予約表作成ソフト
             }
             else
             {
+                // Recolouring first recomputes weekNumber from the dates, as Write does.
+                cmdStoryColorDisp.Visible = true;
+                cmdStoryColorDisp.PerformClick();
+                cmdStoryColorDisp.Visible = false;
                 string FilePath = lblStartupPath.Text + "/" + StoryExportName.Text + ".txt";
                 // Overwrites any existing file with that name (append is false).
                 using (var sr = new StreamWriter(FilePath, false, Encoding.GetEncoding("shift_jis")))
@@ -1323,6 +1326,7 @@ namespace TTRec録画予約表作成ソフト
                 }
             }
             //***** 
+            StoryP_Changed = true;
             TimeInter1s = true;
             Intercept = "cmdMakeInitial";
             tmrClock.Interval = 500;
@@ -1630,13 +1634,12 @@ namespace TTRec録画予約表作成ソフト
                     }
                 }
 
-                // The grid is recoloured only when the name sort actually ran.
-                cmdStoryColorDisp.Visible = true;
-                cmdStoryColorDisp.PerformClick();
-                cmdStoryColorDisp.Visible = false;
-                txbStoryYearMonthDayEventflg = true;
-
             }
+            // The grid is recoloured after the rows have moved.
+            cmdStoryColorDisp.Visible = true;
+            cmdStoryColorDisp.PerformClick();
+            cmdStoryColorDisp.Visible = false;
+            txbStoryYearMonthDayEventflg = true;
             StoryP_Changed = true;
             TimeInter1s = true;
             Intercept = "cmdSortByName";
@@ -2274,7 +2277,7 @@ namespace TTRec録画予約表作成ソフト
             // 
             // Column2
             // 
-            this.Column2.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.Column2.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.Column2.HeaderText = "";
             this.Column2.Name = "Column2";
             this.Column2.Resizable = System.Windows.Forms.DataGridViewTriState.False;
@@ -2293,7 +2296,7 @@ namespace TTRec録画予約表作成ソフト
             // 
             // Column4
             // 
-            this.Column4.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.Column4.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.Column4.HeaderText = "";
             this.Column4.Name = "Column4";
             this.Column4.Resizable = System.Windows.Forms.DataGridViewTriState.False;
@@ -2312,7 +2315,7 @@ namespace TTRec録画予約表作成ソフト
             // 
             // Column6
             // 
-            this.Column6.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.Column6.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.Column6.HeaderText = "";
             this.Column6.Name = "Column6";
             this.Column6.Resizable = System.Windows.Forms.DataGridViewTriState.False;
@@ -2455,7 +2458,7 @@ namespace TTRec録画予約表作成ソフト
             // 
             // Column19
             // 
-            this.Column19.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.Column19.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.Column19.HeaderText = "ＢＤ";
             this.Column19.Name = "Column19";
             this.Column19.Resizable = System.Windows.Forms.DataGridViewTriState.False;
@@ -2463,7 +2466,7 @@ namespace TTRec録画予約表作成ソフト
             // 
             // Column20
             // 
-            this.Column20.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.Column20.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.Column20.HeaderText = "ＨＤ";
             this.Column20.Name = "Column20";
             this.Column20.Resizable = System.Windows.Forms.DataGridViewTriState.False;
