@@ -1478,11 +1478,15 @@ namespace TTRec録画予約表作成ソフト
                     cmdTimeAutoX.Visible = true;
                     cmdTimeAutoX.PerformClick();
                     cmdTimeAutoX.Visible = false;
+                    // Already ticked, setting Checked raises no event, so the handler runs directly.
                     if (chkScheduleEXE.Checked == true)
                     {
                         chkScheduleEXE_CheckedChanged(chkScheduleEXE, EventArgs.Empty);
                     }
-                    chkScheduleEXE.Checked = true;
+                    else
+                    {
+                        chkScheduleEXE.Checked = true;
+                    }
                 }
                 TimeInter1s = false;
                 Intercept = "";
