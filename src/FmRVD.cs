@@ -1798,9 +1798,10 @@ namespace TTRec録画予約表作成ソフト
                                        this.dataGridView1.Columns[15].HeaderText + @"," +
                                        this.dataGridView1.Columns[16].HeaderText + @"," +
                                        this.dataGridView1.Columns[17].HeaderText);
-                    // Every reservation row is written, including rows hidden for having no
-                    // overlap. An empty cell becomes an empty field through ?.
+                    // Only the rows the list shows are written; rows hidden for having no
+                    // overlap are skipped. An empty cell becomes an empty field through ?.
                     for (int RR = 1; RR <= ReserveGN; RR++)
+                        if (this.dataGridView1.Rows[RR - 1].Visible)
                         writerST.WriteLine(this.dataGridView1[0, RR - 1].Value?.ToString() + @"," +
                                            this.dataGridView1[1, RR - 1].Value?.ToString() + @"," +
                                            this.dataGridView1[2, RR - 1].Value?.ToString() + @"," +

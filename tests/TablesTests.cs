@@ -88,6 +88,16 @@ namespace TTRec録画予約表作成ソフト.Tests
         }
 
         [Fact]
+        public void Duplicate_list_exports_only_the_rows_it_shows()
+        {
+            Tuner(0, Reserve("2024-05-06T20:00:00", "01:00:00", "A", "0", "0") + Reserve("2024-05-06T20:30:00", "01:00:00", "B", "0", "0") + Reserve("2024-05-06T23:00:00", "00:30:00", "C", "0", "0"));
+            var list = Open<FmRVD>("cmdDuplicateView_Click");
+            Get<TextBox>(list, "TextBoxExport").Text = "list2";
+            Call(list, "Button2_Click");
+            Assert.Equal(new[] { "A", "B" }, File.ReadAllLines(Path.Combine(Dir, "list2.txt"), Sjis).Skip(3).Select(l => l.Split(',')[6]));
+        }
+
+        [Fact]
         public void Queries_list_shows_the_ticked_tuners_queries()
         {
             Tuner(0, "", queries: "1\t0x7FE8\t0x7FE0\t0x0400\t-1\tT.....T\t21:00:00\t00:30:00\t0\tドラマ\tドラマ枠\t-1\t-1\t0\t0\t0\t0\t0\t0\r\n");
