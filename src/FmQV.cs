@@ -243,19 +243,13 @@ namespace TTRec録画予約表作成ソフト
             QueriesGN = 0;
             for (int cnt = 0; cnt <= 25 - 1; cnt++)
             {
-                if (cbxTotalView[cnt].Checked)
+                // A tuner without its ini file is passed over, here and where its queries are read.
+                if (cbxTotalView[cnt].Checked && File.Exists(lblTTRecPath[cnt].Text.Substring(0, lblTTRecPath[cnt].Text.Length - 12) + ".ini"))
                 {
-                    var sr = File.ReadAllText(lblTTRecPath[cnt].Text, enc);
-                    // Each carriage return counts as one reservation line. This count sizes TSr,
-                    // DaWe and TSp, so a last line with no CR, or a file with extra CRs, makes the
-                    // count differ from the lines that are actually parsed.
-                    for (int c = 0, loopTo1 = sr.Length - 1; c <= loopTo1; c++)
-                    {
-                        if (Convert.ToChar(sr.Substring(c, 1)) == '\r')
-                        {
-                            QueriesGN = QueriesGN + 1;
-                        }
-                    }
+                    var sr = File.ReadAllLines(lblTTRecPath[cnt].Text, enc);
+                    // Each line counts as one query, as ReadLine reads them below. This count
+                    // sizes TSr, DaWe and TSp.
+                    QueriesGN = QueriesGN + sr.Length;
                 }
             }
 
@@ -289,7 +283,7 @@ namespace TTRec録画予約表作成ソフト
             {
                 // チューナーーの Queries データ(e.g. tuner05.tvpk_IdPtn_Queries.txt)
                 //  を格納する配列要素の数だけループを繰り返す
-                if (cbxTotalView[cnt].Checked)
+                if (cbxTotalView[cnt].Checked && File.Exists(lblTTRecPath[cnt].Text.Substring(0, lblTTRecPath[cnt].Text.Length - 12) + ".ini"))
                 {
 
                     // 録画予約情報ファイルのパスを Ini ファイルのいパスに置き換え中

@@ -151,7 +151,7 @@ namespace TTRec録画予約表作成ソフト
             // Holds the tuner number this form is limited to. It is read only here, at load.
             this.LabelTunerNo.Text = File.ReadAllText(Seq1, Encoding.GetEncoding("shift_jis"));
 
-            this.tmrClock = new Timer();
+            this.tmrClock = new Timer(this.components);
             // 1 ms makes the first update check run right after load. cmdListView_Click then sets
             // 60 s.
             this.tmrClock.Interval = 1; // Files_Setting.txtの更新チェックのため１をセット
@@ -274,7 +274,7 @@ namespace TTRec録画予約表作成ソフト
 
             // A new set of 25 labels is added to Controls on every rebuild, in place of the
             // earlier set.
-            if (LblTTRecPath != null) foreach (Label old in LblTTRecPath) this.Controls.Remove(old);
+            if (LblTTRecPath != null) foreach (Label old in LblTTRecPath) old.Dispose();
             LblTTRecPath = new Label[25];
             cbxTotalView = new CheckBox[25];
             TvService = new string[25];
@@ -671,7 +671,7 @@ namespace TTRec録画予約表作成ソフト
             // after this pass.
             for (int Ri = 150; Ri >= 1; Ri += -1)
             {
-                if (Story[1, Ri] != "")
+                if (!string.IsNullOrEmpty(Story[1, Ri]))
                 {
                     S = (Ri);
                     Ri = 1;
@@ -880,19 +880,17 @@ namespace TTRec録画予約表作成ソフト
             ReserveGN = 0;
             for (int i = 0; i <= 24; i++)
             {
-                if (cbxTotalView[i].Checked == true &
-                    File.Exists(LblTTRecPath[i].Text))
+                if (cbxTotalView[i].Checked == true &&
+                    File.Exists(LblTTRecPath[i].Text) &&
+                    File.Exists(LblTTRecPath[i].Text.Substring(0,
+                        LblTTRecPath[i].Text.Length - 13) + ".ini"))
                 {
                     var Str =
-                        File.ReadAllText(LblTTRecPath[i].Text,
+                        File.ReadAllLines(LblTTRecPath[i].Text,
                             Encoding.GetEncoding("shift_jis"));
-                    // The row count is the number of carriage returns across all checked tuners'
-                    // files. It must match the number of lines read below. A final line without a
-                    // line break would be read but not counted.
-                    for (int lx = 0; lx <= Str.Length - 1; lx = lx + (1))
-                        if (Convert.ToChar(Str.Substring(lx, 1)) ==
-                            Convert.ToChar(Convert.ToChar(13).ToString()))
-                            ReserveGN = ReserveGN + 1; //改行数を数える
+                    // The row count is the number of lines across all checked tuners' files that
+                    // are read below, where a tuner with no .ini is not read.
+                    ReserveGN = ReserveGN + Str.Length; //行数を数える
                 }
             }
 
@@ -1382,13 +1380,13 @@ namespace TTRec録画予約表作成ソフト
                                 dataGridView1[7, jR - 1].Value = ((int)(1.5 +
                                                                         (StartRec[jR] - FirstDay[tx]).TotalDays /
                                                                         (7.0 / int.Parse(Story[19, tx])) -
-                                                                        int.Parse(Story[3, tx]))) + "/" +
+                                                                        (Story[3, tx] == "" ? 0 : int.Parse(Story[3, tx])))) + "/" +
                                                                  Story[2, tx];
                             else
                                 dataGridView1[7, jR - 1].Value = ((int)(1.5 +
                                                                         (StartRec[jR] - FirstDay[tx]).TotalDays /
                                                                         (7.0 / int.Parse(Story[19, tx])) -
-                                                                        int.Parse(Story[3, tx]))) + "/" +
+                                                                        (Story[3, tx] == "" ? 0 : int.Parse(Story[3, tx])))) + "/" +
                                                                  "？";
 
                             dataGridView1[10, jR - 1].Value = FirstDay[tx].ToString("yyyy/MM/dd");
@@ -1763,11 +1761,11 @@ namespace TTRec録画予約表作成ソフト
             // Export refuses the names of the text files this program reads, so they cannot be
             // overwritten. The file is written next to the executable as name + ".txt" in
             // Shift-JIS.
-            if (TextBoxExport.Text != "" && TextBoxExport.Text != "Files_Setting" &&
-                TextBoxExport.Text != "Ch_Name_and_ID" &&
-                TextBoxExport.Text != "Queries_TunerNo" &&
-                TextBoxExport.Text != "Reserves_TunerNo" && TextBoxExport.Text != "Memo1" &&
-                TextBoxExport.Text != "Story" && TextBoxExport.Text != "Schedule")
+            if (TextBoxExport.Text != "" && !TextBoxExport.Text.Equals("Files_Setting", StringComparison.OrdinalIgnoreCase) &&
+                !TextBoxExport.Text.Equals("Ch_Name_and_ID", StringComparison.OrdinalIgnoreCase) &&
+                !TextBoxExport.Text.Equals("Queries_TunerNo", StringComparison.OrdinalIgnoreCase) &&
+                !TextBoxExport.Text.Equals("Reserves_TunerNo", StringComparison.OrdinalIgnoreCase) && !TextBoxExport.Text.Equals("Memo1", StringComparison.OrdinalIgnoreCase) &&
+                !TextBoxExport.Text.Equals("Story", StringComparison.OrdinalIgnoreCase) && !TextBoxExport.Text.Equals("Schedule", StringComparison.OrdinalIgnoreCase))
             {
                 string FoundPathSt = lblStartupPath.Text + @"/" + TextBoxExport.Text + @".txt";
                 var FoundTVformatST = Encoding.GetEncoding("shift_jis");
@@ -1776,7 +1774,7 @@ namespace TTRec録画予約表作成ソフト
                     // The first line is the window title plus commas, so the build time lands in a
                     // later column of a CSV view.
                     writerST.WriteLine(Text + @",,,,,," +
-                                       TableMakedTime.ToString("yyyy年MM月dd日hh時mm分ss秒"));
+                                       TableMakedTime.ToString("yyyy年MM月dd日HH時mm分ss秒"));
 
 
                     writerST.WriteLine(@"");
