@@ -100,7 +100,7 @@ namespace TTRec録画予約表作成ソフト
             // limited to that tuner and auto refresh is turned off. See cmdListView_Click and
             // chkAutoView_CheckedChanged.
             LabelTunerNo.Text = File.ReadAllText(TunerNoPath, System.Text.Encoding.GetEncoding("shift_jis"));
-            tmrClock = new System.Windows.Forms.Timer();
+            tmrClock = new System.Windows.Forms.Timer(this.components);
             // The first tick comes almost at once, so the table appears right after loading. The
             // tick handler then sets the interval to 60000 ms, so later checks run once a minute.
             tmrClock.Interval = 1; //ms
@@ -217,7 +217,7 @@ namespace TTRec録画予約表作成ソフト
             AutoScroll = false;
             lblStartupPath.Text = Application.StartupPath;
               // New path labels are added to Controls on every rebuild, in place of the old ones.
-              if (LblTTRecPath != null) foreach (Label old in LblTTRecPath) Controls.Remove(old);
+              if (LblTTRecPath != null) foreach (Label old in LblTTRecPath) old.Dispose();
               LblTTRecPath = new Label[25];
             cbxTotalView = new CheckBox[25];
             TvService = new string[25];
@@ -566,10 +566,8 @@ namespace TTRec録画予約表作成ソフト
             // first hit from the bottom. iK stays 0 when no row qualifies.
             for (int i_ = 150; i_ >= 1; i_ -= 1)
             {
-                // Rows that were never read hold null. null != "" is true, so with fewer than 150
-                // lines the first unread row from the bottom is taken and iK can be 150. Rows up
-                // to iK may then be null.
-                if(Story[1,i_] != "")
+                // Rows that were never read hold null, and are passed over like empty ones.
+                if(!string.IsNullOrEmpty(Story[1,i_]))
                 {
                     iK = i_;
                     i_ = 1;
@@ -746,19 +744,14 @@ namespace TTRec録画予約表作成ソフト
 
             //ReserveGN（予約数）計算
             ReserveGN = 0;
-            // Counts carriage returns to get the total number of rows. A final reserve line
-            // without a line break is parsed below but has no grid row or array slot.
+            // Counts the lines to get the total number of rows, of the same files that are parsed
+            // below (a tuner without an ini file is in neither).
             for(int i=0; i <= 24; i ++)
             {
-                if (cbxTotalView[i].Checked & File.Exists(LblTTRecPath[i].Text))
+                if (cbxTotalView[i].Checked && File.Exists(LblTTRecPath[i].Text) && File.Exists(LblTTRecPath[i].Text.Substring(0, LblTTRecPath[i].Text.Length - 13) + ".ini"))
                 {
-                    string strA = File.ReadAllText(LblTTRecPath[i].Text, System.Text.Encoding.GetEncoding("shift_jis"));
-                    for (int j = 0; j <= strA.Length - 1; j++)
-                    {
-                        if (Convert.ToChar(strA.Substring(j, 1)) == 13){
-                            ReserveGN += 1;
-                        }
-                    }
+                    string[] strA = File.ReadAllLines(LblTTRecPath[i].Text, System.Text.Encoding.GetEncoding("shift_jis"));
+                    ReserveGN += strA.Length;
                 }
             }
             lblReserveGN.Text = ReserveGN.ToString();
@@ -786,7 +779,7 @@ namespace TTRec録画予約表作成ソフト
             {
                 // Drops the 13 characters of "_Reserves.txt" to reach the tuner's ini file. A
                 // tuner without an ini file is skipped, even if it has reserves.
-                if (cbxTotalView[i].Checked & File.Exists(LblTTRecPath[i].Text.Substring(0, LblTTRecPath[i].Text.Length - 13) + ".ini"))
+                if (cbxTotalView[i].Checked && File.Exists(LblTTRecPath[i].Text.Substring(0, LblTTRecPath[i].Text.Length - 13) + ".ini"))
                 {
                     StreamReader srINI = new StreamReader(LblTTRecPath[i].Text.Substring(0, LblTTRecPath[i].Text.Length - 13) + ".ini", System.Text.Encoding.GetEncoding("shift_jis"));
                     string strINI = "";
@@ -1192,11 +1185,11 @@ namespace TTRec録画予約表作成ソフト
                                       // breaks). The 1.5 numbers the first broadcast 1 and rounds
                                       // to the nearest step. For example, 14 days after the first,
                                       // weekly, no breaks: (int)(1.5 + 2) = 3.
-                                      dataGridView1[7, ij - 1].Value = ((int)(1.5 + (StartRec[ij]-FirstDay[ic]).TotalDays / (7.0 / int.Parse(Story[19, ic])) - int.Parse(Story[3, ic]))).ToString() +"/"+ Story[2, ic];
+                                      dataGridView1[7, ij - 1].Value = ((int)(1.5 + (StartRec[ij]-FirstDay[ic]).TotalDays / (7.0 / int.Parse(Story[19, ic])) - (Story[3, ic] == "" ? 0 : int.Parse(Story[3, ic])))).ToString() +"/"+ Story[2, ic];
                                     }
                                     else
                                     {
-                                        dataGridView1[7, ij - 1].Value = ((int)(1.5 + (StartRec[ij] - FirstDay[ic]).TotalDays / (7.0 / int.Parse(Story[19, ic])) - int.Parse(Story[3, ic]))).ToString() + "/？";
+                                        dataGridView1[7, ij - 1].Value = ((int)(1.5 + (StartRec[ij] - FirstDay[ic]).TotalDays / (7.0 / int.Parse(Story[19, ic])) - (Story[3, ic] == "" ? 0 : int.Parse(Story[3, ic])))).ToString() + "/？";
                                     }
                                     dataGridView1[10, ij - 1].Value = FirstDay[ic].ToString("yyyy/MM/dd"); //First
                                     if(LastDay[ic] == new DateTime(1, 1, 1, 1, 1, 1))
@@ -1428,13 +1421,13 @@ namespace TTRec録画予約表作成ソフト
         /// </summary>
         private void Button2_Click(object sender, EventArgs e)
         {
-            if (TextBoxExport.Text != ""  & TextBoxExport.Text != "Files_Setting" & TextBoxExport.Text != "Ch_Name_and_ID" & TextBoxExport.Text != "Queries_TunerNo" & TextBoxExport.Text != "Reserves_TunerNo" & TextBoxExport.Text != "Memo1" & TextBoxExport.Text != "Story" & TextBoxExport.Text != "Schedule")
+            if (TextBoxExport.Text != ""  & !TextBoxExport.Text.Equals("Files_Setting", StringComparison.OrdinalIgnoreCase) & !TextBoxExport.Text.Equals("Ch_Name_and_ID", StringComparison.OrdinalIgnoreCase) & !TextBoxExport.Text.Equals("Queries_TunerNo", StringComparison.OrdinalIgnoreCase) & !TextBoxExport.Text.Equals("Reserves_TunerNo", StringComparison.OrdinalIgnoreCase) & !TextBoxExport.Text.Equals("Memo1", StringComparison.OrdinalIgnoreCase) & !TextBoxExport.Text.Equals("Story", StringComparison.OrdinalIgnoreCase) & !TextBoxExport.Text.Equals("Schedule", StringComparison.OrdinalIgnoreCase))
             {
                 string strConsifurationPathEx = lblStartupPath.Text + "/" + TextBoxExport.Text + ".txt";
                 Encoding enc = System.Text.Encoding.GetEncoding("shift_jis");
                 using (StreamWriter writer = new StreamWriter(strConsifurationPathEx, false, enc))
                 {
-                    writer.WriteLine(this.Text + ",,,,,," + TableMakedTime.ToString("yyyy年MM月dd日hh時mm分ss秒"));
+                    writer.WriteLine(this.Text + ",,,,,," + TableMakedTime.ToString("yyyy年MM月dd日HH時mm分ss秒"));
                     writer.WriteLine("");
                     writer.WriteLine(
                         dataGridView1.Columns[0].HeaderText + "," +                       

@@ -129,7 +129,7 @@ namespace TTRec録画予約表作成ソフト
 
             // Replaces the designer's timer. The designer timer keeps its Tick handler but is
             // never enabled.
-            tmrClock = new System.Windows.Forms.Timer();
+            tmrClock = new System.Windows.Forms.Timer(this.components);
             tmrClock.Interval = 60000; // 時間間隔の設定
 
 
@@ -231,6 +231,8 @@ namespace TTRec録画予約表作成ソフト
 
             lblStartupPath.Text = System.Windows.Forms.Application.StartupPath;
 
+            // The labels of the last build are released before the new set is added.
+            if (LblTTRecPath != null) foreach (Label old in LblTTRecPath) old.Dispose();
             LblTTRecPath = new System.Windows.Forms.Label[18];
             cbxTotalView = new System.Windows.Forms.CheckBox[18];
             TvService = new string[18];
@@ -364,10 +366,6 @@ namespace TTRec録画予約表作成ソフト
                             break;
                     }
                 }
-                else
-                {
-                    this.ForeColor = Color.Black;
-                }
             }
             TunerViewN = 0;
             LineDown = 0;
@@ -452,13 +450,13 @@ namespace TTRec録画予約表作成ソフト
 
             
             // Scans down from row 150 for the last row with a title in column 1. Setting j2 = 0
-            // ends the loop at the first hit. A row never filled by the parser holds null, which
-            // is not equal to "", so it also counts as a hit.
+            // ends the loop at the first hit. A row never filled by the parser holds null, and
+            // is passed over like an empty one.
             for (int j2 = 150; j2 >= 1; j2--)
             {
 
 
-                if (Story[1, j2] != "")
+                if (!string.IsNullOrEmpty(Story[1, j2]))
                 {
                     mStory = j2;
                     // Forces the loop to exit.
@@ -641,7 +639,7 @@ namespace TTRec録画予約表作成ソフト
                         // using integer division. With 1 episode a week, 12 episodes and 2 breaks:
                         // 7 * (11 + 2) = 91 days. With 2 a week the step is 3 days, not 3.5, so
                         // the result drifts from the real calendar.
-                        LastDay[j2] = FirstDay[j2].AddDays((7 / int.Parse(Story[19, j2])) * ((int.Parse(Story[2, j2]) - 1) + int.Parse(Story[3, j2])));
+                        LastDay[j2] = FirstDay[j2].AddDays((7.0 / int.Parse(Story[19, j2])) * ((int.Parse(Story[2, j2]) - 1) + int.Parse(Story[3, j2])));
                     }
                     else
                     {
@@ -657,18 +655,14 @@ namespace TTRec録画予約表作成ソフト
             ReserveGN = 0;
             for (int k = 0; k <= 17; k++)
             {
-                if (cbxTotalView[k].Checked == true)
+                if (cbxTotalView[k].Checked == true && System.IO.File.Exists(LblTTRecPath[k].Text) && System.IO.File.Exists(LblTTRecPath[k].Text.Substring(0, LblTTRecPath[k].Text.Length - 13) + ".ini"))
                 {
-                    string s3;
+                    string[] s3;
 
-                    s3 = System.IO.File.ReadAllText(LblTTRecPath[k].Text, System.Text.Encoding.GetEncoding("shift_jis"));
-                    for (int j = 0; j <= s3.Length - 1; j++)
-                    {
-                        // Counting '\r' gives the reservation count. A last line without CRLF is
-                        // not counted, but the parser below still reads it. That would index past
-                        // ReserveGN in StartRec and TSr.
-                        if (Convert.ToChar(s3.Substring(j, 1)) == '\r') ReserveGN++;
-                    }
+                    s3 = System.IO.File.ReadAllLines(LblTTRecPath[k].Text, System.Text.Encoding.GetEncoding("shift_jis"));
+                    // Counting the lines gives the reservation count, of the same files that the
+                    // parser below reads.
+                    ReserveGN += s3.Length;
                 }
             }
             lblReserveGN.Text = ReserveGN.ToString();
@@ -712,9 +706,9 @@ namespace TTRec録画予約表作成ソフト
 
 
                 // Removes the 13-character "_Reserves.txt" suffix to reach the tuner's .ini.
-                // Without that file the tuner's reserves are skipped, while ReserveGN still
-                // counted them, which leaves blank rows that the later loops try to parse.
-                if (cbxTotalView[jj].Checked == true && System.IO.File.Exists(LblTTRecPath[jj].Text.Substring(0, LblTTRecPath[jj].Text.Length - 13) + ".ini") == true)
+                // Without that file, or without the reserve file, the tuner's reserves are
+                // skipped, as ReserveGN did not count them.
+                if (cbxTotalView[jj].Checked == true && System.IO.File.Exists(LblTTRecPath[jj].Text) && System.IO.File.Exists(LblTTRecPath[jj].Text.Substring(0, LblTTRecPath[jj].Text.Length - 13) + ".ini") == true)
                 {
                     System.IO.StreamReader sr5 = new System.IO.StreamReader(LblTTRecPath[jj].Text.Substring(0, LblTTRecPath[jj].Text.Length - 13) + ".ini", System.Text.Encoding.GetEncoding("shift_jis"));
                     // 1行分すべて読み込むときはこっちを使用する
@@ -1136,11 +1130,11 @@ namespace TTRec録画予約表作成ソフト
                                         // For a weekly show 14 days after the first day with no
                                         // breaks: 1.5 + 2 = 3.5, which becomes 3. The 1.5 rounds
                                         // to the nearest step and counts from 1.
-                                        dataGridView1[7, i - 1].Value = ((int)(1.5 + (StartRec[i] - FirstDay[j]).TotalDays / (7 / int.Parse(Story[19, j])) - int.Parse(Story[3, j]))).ToString() + "/" + Story[2, j];
+                                        dataGridView1[7, i - 1].Value = ((int)(1.5 + (StartRec[i] - FirstDay[j]).TotalDays / (7.0 / int.Parse(Story[19, j])) - (Story[3, j] == "" ? 0 : int.Parse(Story[3, j])))).ToString() + "/" + Story[2, j];
                                     }
                                     else
                                     {
-                                        dataGridView1[7, i - 1].Value = ((int)(1.5 + (StartRec[i] - FirstDay[j]).TotalDays / (7 / int.Parse(Story[19, j])) - int.Parse(Story[3, j]))).ToString() + "/？";
+                                        dataGridView1[7, i - 1].Value = ((int)(1.5 + (StartRec[i] - FirstDay[j]).TotalDays / (7.0 / int.Parse(Story[19, j])) - (Story[3, j] == "" ? 0 : int.Parse(Story[3, j])))).ToString() + "/？";
                                     }
                                     dataGridView1[10, i - 1].Value = FirstDay[j].ToString("yyyy/MM/dd");
                                     if (LastDay[j] == new DateTime(1, 1, 1, 1, 1, 1))
@@ -1363,13 +1357,13 @@ namespace TTRec録画予約表作成ソフト
 
             // Export is refused for an empty name or the names of the program's own data files, so
             // they cannot be overwritten.
-            if (TextBoxExport.Text != "" & TextBoxExport.Text != "Files_Setting" & TextBoxExport.Text != "Ch_Name_and_ID" & TextBoxExport.Text != "Queries_TunerNo" & TextBoxExport.Text != "Reserves_TunerNo" & TextBoxExport.Text != "Memo1" & TextBoxExport.Text != "Story")
+            if (TextBoxExport.Text != "" & !TextBoxExport.Text.Equals("Files_Setting", StringComparison.OrdinalIgnoreCase) & !TextBoxExport.Text.Equals("Ch_Name_and_ID", StringComparison.OrdinalIgnoreCase) & !TextBoxExport.Text.Equals("Queries_TunerNo", StringComparison.OrdinalIgnoreCase) & !TextBoxExport.Text.Equals("Reserves_TunerNo", StringComparison.OrdinalIgnoreCase) & !TextBoxExport.Text.Equals("Memo1", StringComparison.OrdinalIgnoreCase) & !TextBoxExport.Text.Equals("Story", StringComparison.OrdinalIgnoreCase) & !TextBoxExport.Text.Equals("Schedule", StringComparison.OrdinalIgnoreCase))
             {
                 StreamWriter sw = null;
                 string strPath = lblStartupPath.Text + "/" + TextBoxExport.Text + ".txt";
                 Encoding enc = Encoding.GetEncoding("shift_jis");
                 sw = new StreamWriter(strPath, false, enc);
-                sw.WriteLine(this.Text + ",,,,,," + lsClock.ToString("yyyy年MM月dd日hh時mm分ss秒"));
+                sw.WriteLine(this.Text + ",,,,,," + lsClock.ToString("yyyy年MM月dd日HH時mm分ss秒"));
                 sw.WriteLine("");
 
                 sw.WriteLine(dataGridView1.Columns[0].HeaderText + "," + dataGridView1.Columns[1].HeaderText + "," + dataGridView1.Columns[2].HeaderText + "," + dataGridView1.Columns[3].HeaderText + "," + dataGridView1.Columns[4].HeaderText + "," + dataGridView1.Columns[5].HeaderText + "," + dataGridView1.Columns[6].HeaderText + "," + dataGridView1.Columns[7].HeaderText + "," + dataGridView1.Columns[8].HeaderText + "," + dataGridView1.Columns[9].HeaderText + "," + dataGridView1.Columns[10].HeaderText + "," + dataGridView1.Columns[11].HeaderText + "," + dataGridView1.Columns[12].HeaderText + "," + dataGridView1.Columns[13].HeaderText + "," + dataGridView1.Columns[14].HeaderText + "," + dataGridView1.Columns[15].HeaderText + "," + dataGridView1.Columns[16].HeaderText + "," + dataGridView1.Columns[17].HeaderText);
@@ -1478,13 +1472,14 @@ namespace TTRec録画予約表作成ソフト
 
         /// <summary>
         /// The same tuner-lock logic as in the list build. It needs cbxTotalView and TvService to
-        /// be filled first, which happens only after a list build.
+        /// be filled first, which happens only after a list build, so before one it stops here.
         /// </summary>
         private void chkAutoView_CheckedChanged(object sender, EventArgs e)
         {
             if (chkAutoView.Checked == true) this.Text = "TTRec's Reserves AutoList" + DateTime.Now.ToString("  yyyy年MM月dd日(dddd)tthh時mm分作成");
             if (chkAutoView.Checked == false) this.Text = "TTRec's Reserves List" + DateTime.Now.ToString("  yyyy年MM月dd日(dddd)tthh時mm分作成");
             this.ForeColor = Color.Black;
+            if (cbxTotalView == null) return;
             for (int ii = 0; ii <= 17; ii++)
             {
                 if (LabelTunerNo.Text == "0" + ii.ToString() || LabelTunerNo.Text == ii.ToString())
@@ -1509,10 +1504,6 @@ namespace TTRec録画予約表作成ソフト
                             this.ForeColor = Color.DarkGreen;
                             break;
                     }
-                }
-                else
-                {
-                    this.ForeColor = Color.Black;
                 }
             }
         }

@@ -225,6 +225,24 @@ namespace TTRec録画予約表作成ソフト.Tests
         }
 
         [Fact]
+        public void Lists_read_a_last_line_without_a_line_break_a_short_Story_and_pass_over_a_tuner_without_ini_or_path()
+        {
+            Write("Story.txt", "XYZ,24,,2024,4,1,22,0,False,False,,,,,,False,False,False,2\r\n");
+            Write("Files_Setting.txt", Read("Files_Setting.txt").Replace("tuner24.tvtp", ""));
+            Tuner(0, Reserve("2024-05-06T22:00:00", "00:30:00", "XYZ 第11話", "0", "0") + Reserve("2024-05-06T22:10:00", "00:30:00", "B", "0", "0").TrimEnd(),
+                queries: "1\t0x7FE8\t0x7FE0\t0x0400\t-1\tT.....T\t21:00:00\t00:30:00\t0\tA\tA\t-1\t-1\t0\t0\t0\t0\t0\t0\n1\t0x7FE8\t0x7FE0\t0x0400\t-1\t.T.....\t21:00:00\t00:30:00\t0\tB\tB\t-1\t-1\t0\t0\t0\t0\t0\t0");
+            Tuner(1, Reserve("2024-05-06T20:00:00", "01:00:00", "C"));
+            File.Delete(Path.Combine(TTRecDir, "tuner01.ini"));
+            foreach (var list in new Form[] { Open<FmRV0>("cmdReserveView_Click"), Open<FmRVD>("cmdDuplicateView_Click") })
+            {
+                Assert.Equal(new[] { "XYZ 第11話", "B" }, Shown(list).Select(r => r[6]));
+                Assert.Equal("11/24", Row(list, "XYZ 第11話")[7]);
+            }
+            var cells = Get<Label[,]>(Open<FmQV>("cmdQueryView_Click"), "TSp");
+            Assert.Equal(new[] { "A", "B" }, new[] { cells[5, 1].Text, cells[5, 2].Text });
+        }
+
+        [Fact]
         public void Queries_take_minus_1_margins_from_their_own_tuners_ini()
         {
             Tuner(0, "", 60, 30, "1\t0x7FE8\t0x7FE0\t0x0400\t-1\tT.....T\t21:00:00\t00:30:00\t0\tA\tA\t-1\t-1\t0\t0\t0\t0\t0\t0\r\n");
