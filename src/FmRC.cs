@@ -125,13 +125,21 @@ namespace TTRec録画予約表作成ソフト
                             K++;
                             switch (K)
                             {
-                                case 8:
+                                case 1:
+                                    if (!(MJ.Length > 150)) { StoryR[K + 5, N] = MJ; } ;
+                                    MJ = "";
+                                    break;
+                                case 2: case 3: case 4:
+                                    if (!(MJ.Length > 4)) { StoryR[K + 5, N] = MJ; } ;
+                                    MJ = "";
+                                    break;
+                                case 5: case 6: case 7: case 8:
                                     if (!(MJ.Length > 2)) { StoryR[K + 5, N] = MJ; } ;
                                     MJ = "";
                                     break;
                                 case 9: case 10:
                                     if (MJ != "True") { MJ = "False"; };
-                                    StoryG[K - 8, N] = MJ;
+                                    StoryG[K == 9 ? 1 : 4, N] = MJ;
                                     MJ = "";
                                     break;
                                 case 11:
@@ -178,7 +186,7 @@ namespace TTRec録画予約表作成ソフト
             // Scans from the bottom for the last row with a name. Setting N to 1 makes this the
             // final pass.
             for (int N = 150; N >= 1; N--)
-				if (StoryR[6,N] != "")
+				if (!string.IsNullOrEmpty(StoryR[6,N]))
 				{
 					StoryNameExitMaxGyou = N ;
 					N = 1;
@@ -216,8 +224,8 @@ namespace TTRec録画予約表作成ソフト
 				
 			   // A row goes on only when name, year, month, day, hour and minute are all
 			   // non-empty.
-			   if (StoryR[6, G] != "" & StoryR[9,G] !="" & StoryR[10, G] != "" & StoryR[11, G] != ""
-                  & StoryR[12, G] != "" & StoryR[13, G]!= "")
+			   if (!string.IsNullOrEmpty(StoryR[6, G]) & !string.IsNullOrEmpty(StoryR[9,G]) & !string.IsNullOrEmpty(StoryR[10, G]) & !string.IsNullOrEmpty(StoryR[11, G])
+                  & !string.IsNullOrEmpty(StoryR[12, G]) & !string.IsNullOrEmpty(StoryR[13, G]))
 			   {   if (int.Parse(StoryR[9,G]) >= 1 & int.Parse(StoryR[9,G]) <= 9999
                    & int.Parse(StoryR[10,G]) >= 1 & int.Parse(StoryR[10,G]) <= 12
                    & int.Parse(StoryR[12, G]) >= 0 & int.Parse(StoryR[12, G]) <= 23

@@ -309,13 +309,13 @@ namespace TTRec録画予約表作成ソフト
             for (int i = 0; i <= 149; i++)
             {
                 DayOK = 0;
-                // Columns 9..16 must hold only digits or '-'. If any other character appears, the
-                // whole cell is cleared and the scan stops.
+                // Columns 9..16 must hold only digits, after a leading '-' at most. If any other
+                // character appears, the whole cell is cleared and the scan stops.
                 for (int j = 9; j <= 16; j++)
                 {
                     for (int k = 0; k <= Strings.Len(dGV1[j, i].Value.ToString()) - 1; k++)
                     {
-                        if (char.IsDigit(dGV1[j, i].Value.ToString(), k) | Strings.Mid(dGV1[j, i].Value.ToString(), k + 1, 1) == "-")
+                        if (char.IsDigit(dGV1[j, i].Value.ToString(), k) | (Strings.Mid(dGV1[j, i].Value.ToString(), k + 1, 1) == "-" & k == 0 & Strings.Len(dGV1[j, i].Value.ToString()) > 1))
                         {
                         }
                         else
@@ -433,7 +433,7 @@ namespace TTRec録画予約表作成ソフト
             //**********************
             //Ｔｉｍｅｒ
             //**********************
-            tmrClock = new Timer();
+            tmrClock = new Timer(this.components);
             tmrClock.Tick += new EventHandler(tmrClock_Tick);
             tmrClock.Enabled = true;
             // Idle interval. The button handlers drop it to 500 ms to get a short colour flash,
@@ -476,7 +476,7 @@ namespace TTRec録画予約表作成ソフト
         {
             // These base names are refused so that an export cannot overwrite Story.txt or the
             // other data files in the same folder.
-            if (StoryExportName.Text == "Ch_Name_and_ID" | StoryExportName.Text == "Files_Setting" | StoryExportName.Text == "Memo1" | StoryExportName.Text == "Queries_TunerNo" | StoryExportName.Text == "Reserves_TunerNo" | StoryExportName.Text == "Schedule" | StoryExportName.Text == "Story")
+            if (StoryExportName.Text.Equals("Ch_Name_and_ID", StringComparison.OrdinalIgnoreCase) | StoryExportName.Text.Equals("Files_Setting", StringComparison.OrdinalIgnoreCase) | StoryExportName.Text.Equals("Memo1", StringComparison.OrdinalIgnoreCase) | StoryExportName.Text.Equals("Queries_TunerNo", StringComparison.OrdinalIgnoreCase) | StoryExportName.Text.Equals("Reserves_TunerNo", StringComparison.OrdinalIgnoreCase) | StoryExportName.Text.Equals("Schedule", StringComparison.OrdinalIgnoreCase) | StoryExportName.Text.Equals("Story", StringComparison.OrdinalIgnoreCase))
             {
                 System.Windows.Forms.MessageBox.Show("ファイル名が不適切です。他の名前を入力して下さい。");
             }
@@ -1173,14 +1173,14 @@ namespace TTRec録画予約表作成ソフト
             for (int i = 1; i <= 150; i++)
             {
                 // k is one-based over grid columns 9..16, the numeric ones. A cell holding any
-                // character other than a digit or '-' is emptied.
+                // character other than a digit or a leading '-' before digits is emptied.
                 for (int k = 10; k <= 17; k++)
                 {
                     if ("" + dGV1[k - 1, i - 1].Value != "")
                     {
                         for (int j1 = 0; j1 <= Strings.Len(dGV1[k - 1, i - 1].Value) - 1; j1++)
                         {
-                            if (char.IsDigit(dGV1[k - 1, i - 1].Value.ToString(), j1) | Strings.Mid(dGV1[k - 1, i - 1].Value.ToString(), j1 + 1, 1) == "-")
+                            if (char.IsDigit(dGV1[k - 1, i - 1].Value.ToString(), j1) | (Strings.Mid(dGV1[k - 1, i - 1].Value.ToString(), j1 + 1, 1) == "-" & j1 == 0 & Strings.Len(dGV1[k - 1, i - 1].Value) > 1))
                             {
                             }
                             else
@@ -1205,8 +1205,10 @@ namespace TTRec録画予約表作成ソフト
                     }
                     // 19 fields: keyword, counts, year, month, day, hour, minute, ch1 flag, BD
                     // flag, ch1, T##, ch2, ch3, initial, ch2 flag, ch3 flag, HD flag, per-week. A
-                    // comma inside the keyword would shift every later field when the file is read
-                    // back.
+                    // comma inside the keyword is saved as a full-width comma, so the later fields
+                    // stay in place when the file is read back.
+                    if (Convert.ToString(dGV1[8, i - 1].Value).Contains(","))
+                        dGV1[8, i - 1].Value = Convert.ToString(dGV1[8, i - 1].Value).Replace(",", "，");
                     sw.WriteLine(dGV1[8, i - 1].Value + "," + dGV1[10, i - 1].Value + "," + dGV1[11, i - 1].Value + "," + dGV1[12, i - 1].Value + "," + dGV1[13, i - 1].Value + "," + dGV1[14, i - 1].Value + "," + dGV1[15, i - 1].Value + "," + dGV1[16, i - 1].Value + "," + dGV1[1, i - 1].Value + "," + dGV1[18, i - 1].Value + "," + dGV1[0, i - 1].Value + "," + dGV1[6, i - 1].Value + "," + dGV1[2, i - 1].Value + "," + dGV1[4, i - 1].Value + "," + dGV1[7, i - 1].Value + "," + dGV1[3, i - 1].Value + "," + dGV1[5, i - 1].Value + "," + dGV1[19, i - 1].Value + "," + dGV1[9, i - 1].Value);
                 }
             }
@@ -1856,10 +1858,10 @@ namespace TTRec録画予約表作成ソフト
                     if ((string)dGV1[j - 1, i - 1].Value != "" & (string)dGV1[j - 1, i - 1].Value != null)
                     {
                         // Strings.Len of the cell's object value measures its text. A non-digit
-                        // other than '-' empties the cell and ends the scan.
+                        // other than a leading '-' before digits empties the cell and ends the scan.
                         for (int k = 0; k <= Strings.Len(dGV1[j - 1, i - 1].Value) - 1; k++)
                         {
-                            if (char.IsDigit(dGV1[j - 1, i - 1].Value.ToString(), k) | Strings.Mid(dGV1[j - 1, i - 1].Value.ToString(), k + 1, 1) == "-")
+                            if (char.IsDigit(dGV1[j - 1, i - 1].Value.ToString(), k) | (Strings.Mid(dGV1[j - 1, i - 1].Value.ToString(), k + 1, 1) == "-" & k == 0 & Strings.Len(dGV1[j - 1, i - 1].Value) > 1))
                             {
                             }
                             else

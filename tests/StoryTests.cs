@@ -70,6 +70,22 @@ namespace TTRec録画予約表作成ソフト.Tests
             Get<TextBox>(story, "StoryExportName").Text = "Story";
             Answer(DialogResult.OK, () => Call(story, "Button23_Click"));
             Assert.Equal(before, Read("Story.txt"));
+            Get<TextBox>(story, "StoryExportName").Text = "story";
+            Answer(DialogResult.OK, () => Call(story, "Button23_Click"));
+            Assert.False(File.Exists(Path.Combine(Dir, "story.txt")));
+        }
+
+        [Fact]
+        public void Write_keeps_a_keyword_comma_and_a_stray_minus_from_shifting_or_stopping_the_save()
+        {
+            StoryFile(Row("A", 2024, 4, 7));
+            var story = Open();
+            Grid(story)[8, 0].Value = "A,B";
+            Grid(story)[12, 0].Value = "-";
+            Grid(story)[11, 0].Value = "-1";
+            Call(story, "cmdStoryWrite_Click");
+            var fields = Read("Story.txt").Split('\n')[0].TrimEnd().Split(',');
+            Assert.Equal(new[] { "A，B", "-1", "", "4", "False", "1" }, new[] { fields[0], fields[2], fields[3], fields[4], fields[8], fields[18] });
         }
 
         [Fact]
@@ -136,6 +152,18 @@ namespace TTRec録画予約表作成ソフト.Tests
             var check = Opened<FmRC>();
             var listed = Get<TextBox[,]>(check, "StoryP");
             Assert.Equal(new[] { "未予約", "BD待ち", "追加" }, Enumerable.Range(1, listed.GetLength(1) - 1).Select(n => listed[6, n]).Where(t => t != null).Select(t => t.Text));
+        }
+
+        [Fact]
+        public void The_unreserved_list_opens_on_a_Story_txt_of_fewer_than_150_lines()
+        {
+            Write("Story.txt", Row("未予約", 2024, 4, 7) + "\r\n" + Row("録画済", 2024, 4, 8, ch1: true, bd: true) + "\r\n");
+            var check = new FmRC();
+            check.Show();
+            var listed = Get<TextBox[,]>(check, "StoryP");
+            Assert.Equal(new[] { "未予約" }, Enumerable.Range(1, listed.GetLength(1) - 1).Select(n => listed[6, n]).Where(t => t != null).Select(t => t.Text));
+            // Load ran to its end, where the panel is sized to the one row (its least height, 200).
+            Assert.Equal(200, Get<Panel>(check, "pnlStory").Height);
         }
 
         [Fact]
