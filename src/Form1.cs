@@ -1016,6 +1016,7 @@ namespace TTRec録画予約表作成ソフト
                         }
                     }
                 }
+                sr.Close();
             }
 
             // If no tuner is selected, tuners 0..3 are selected. Calculations always need at least
@@ -1651,8 +1652,9 @@ namespace TTRec録画予約表作成ソフト
                 for (y = 0; y <= 24; y++)
                 {
                     // A missing reservation file returns a fixed placeholder write time, so it
-                    // only counts as changed when it appears or disappears.
-                    if (ReserveDataUpdateTime[y] != File.GetLastWriteTime(strTTRecPath[y]))
+                    // only counts as changed when it appears or disappears. A tuner with no path
+                    // has no file to watch.
+                    if (!string.IsNullOrEmpty(strTTRecPath[y]) && ReserveDataUpdateTime[y] != File.GetLastWriteTime(strTTRecPath[y]))
                     {
                         ReserveDataUpdateTime[y] = File.GetLastWriteTime(strTTRecPath[y]);
 
@@ -2337,8 +2339,8 @@ namespace TTRec録画予約表作成ソフト
                 txtTimeAfterHour.Text = "0";
             }
 
-            // The first pass only counts carriage returns to size the arrays. A final line without
-            // a line ending is not counted, yet the second pass still reads it.
+            // The first pass only counts the lines to size the arrays, the same non-empty lines
+            // that the second pass reads.
             ReserveGN = 0;
             TunerNo = 0;
             for (; TunerNo <= 24; TunerNo++)
@@ -2347,12 +2349,11 @@ namespace TTRec録画予約表作成ソフト
                 {
                     if (System.IO.File.Exists(strTTRecPath[TunerNo]))
                     {
-                        string strFile3 = System.IO.File.ReadAllText(strTTRecPath[TunerNo], Encoding.GetEncoding("shift_jis"));
+                        string[] strFile3 = System.IO.File.ReadAllLines(strTTRecPath[TunerNo], Encoding.GetEncoding("shift_jis"));
                         for (int jj = 0; jj <= strFile3.Length - 1; jj++)
                         {
-                            // Character 13 is CR. Each CRLF-terminated line of a _Reserves.txt
-                            // file adds one to ReserveGN.
-                            if (Convert.ToChar(strFile3.Substring(jj, 1)) == 13)
+                            // Each non-empty line of a _Reserves.txt file adds one to ReserveGN.
+                            if (strFile3[jj] != "")
                             {
                                 ReserveGN++;
                             }
@@ -2374,7 +2375,8 @@ namespace TTRec録画予約表作成ソフト
 
             for (; TunerNo <= 24; TunerNo++)
             {
-                if (cbxScdCalc[TunerNo].Checked == true)
+                // A ticked tuner with no path has nothing to read.
+                if (cbxScdCalc[TunerNo].Checked == true && strTTRecPath[TunerNo] != null)
                 {
                     InsR = "";
                     jINI = 0;

@@ -101,6 +101,10 @@ namespace TTRec録画予約表作成ソフト.Tests
             Assert.True(Actions(again)[2, 2].Checked);
             Assert.Equal("25", Get<TextBox>(again, "txtTimeAutoKankakuMinutes").Text);
             Assert.True(Get<CheckBox[]>(again, "cbxScdCalc")[7].Checked);
+
+            SetRow(again, 3, time);
+            Call(again, "ButtonScheduleWrite_Click");
+            Assert.Equal(time, Row(Start(), 3));
         }
 
         [Fact]
@@ -189,6 +193,19 @@ namespace TTRec録画予約表作成ソフト.Tests
             Call(form, "tmrClock_Tick");
             string time = File.GetLastWriteTime(Path.Combine(TTRecDir, "tuner00_Reserves.txt")).ToString("yyyy/MM/dd HH:mm");
             Assert.Equal("⓪" + time, Get<CheckBox[]>(form, "cbxScdCalc")[0].Text);
+        }
+
+        [Fact]
+        public void The_tick_and_Calculate_pass_over_tuners_without_a_path_and_read_LF_only_reserve_files()
+        {
+            Write("Files_Setting.txt", Path.Combine(TTRecDir, "tuner00.tvtp") + "\r\n");
+            Tuner(0, (Reserve(At(20, 0), "01:00:00", "A") + Reserve(At(23, 0), "00:30:00", "C")).Replace("\r\n", "\n"), 0, 0);
+            var form = Start();
+            Call(form, "tmrClock_Tick");
+            Timing(form, "30", "10", "10");
+            Calculate(form);
+            Assert.Contains(Tomorrow.AddHours(21).AddMinutes(10), Table(form));
+            Assert.Contains(Tomorrow.AddHours(23).AddMinutes(40), Table(form));
         }
 
         [Fact]
