@@ -243,6 +243,28 @@ namespace TTRec録画予約表作成ソフト.Tests
         }
 
         [Fact]
+        public void The_18_tuner_copy_reads_a_last_line_without_a_break_a_short_Story_and_passes_over_missing_files()
+        {
+            Write("Reserves_TunerNo.txt", "0");
+            var locked = new Form3();
+            locked.Show();
+            Get<CheckBox>(locked, "chkAutoView").Checked = false;
+
+            Write("Reserves_TunerNo.txt", "");
+            Write("Story.txt", "XYZ,24,,2024,4,1,22,0,False,False,,,,,,False,False,False,2\r\n");
+            Write("Files_Setting.txt", string.Join("\r\n", Enumerable.Range(0, 18).Select(i => Path.Combine(TTRecDir, $"tuner{i:00}.tvtp"))
+                .Concat(Enumerable.Range(0, 18).Select(i => (i < 3).ToString())).Concat(Enumerable.Repeat("DTT", 18))) + "\r\n");
+            Tuner(0, Reserve("2024-05-06T22:00:00", "00:30:00", "XYZ 第11話", "0", "0") + Reserve("2024-05-06T22:10:00", "00:30:00", "B", "0", "0").TrimEnd());
+            Tuner(1, Reserve("2024-05-06T20:00:00", "01:00:00", "C"));
+            File.Delete(Path.Combine(TTRecDir, "tuner01.ini"));
+            var list = new Form3();
+            list.Show();
+            Call(list, "cmdListView_Click");
+            Assert.Equal(new[] { "XYZ 第11話", "B" }, Shown(list).Select(r => r[6]));
+            Assert.Equal("11/24", Row(list, "XYZ 第11話")[7]);
+        }
+
+        [Fact]
         public void Queries_take_minus_1_margins_from_their_own_tuners_ini()
         {
             Tuner(0, "", 60, 30, "1\t0x7FE8\t0x7FE0\t0x0400\t-1\tT.....T\t21:00:00\t00:30:00\t0\tA\tA\t-1\t-1\t0\t0\t0\t0\t0\t0\r\n");
