@@ -40,7 +40,7 @@ namespace TTRec録画予約表作成ソフト
                 SR1_Name = Application.StartupPath + "/Story.txt" ;
                 // The list file is read as Shift_JIS text.
                 var textEncoding = Encoding.GetEncoding("Shift_JIS");
-                var f = new StreamReader(SR1_Name, textEncoding);
+                using var f = new StreamReader(SR1_Name, textEncoding);
                 string LI;
                 int N = 0;
                 int K = 0;

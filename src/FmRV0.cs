@@ -816,7 +816,7 @@ namespace TTRec録画予約表作成ソフト
                     jTS = 0;
                     if (File.Exists(LblTTRecPath[i].Text))
                     {
-                        StreamReader srAA = new StreamReader(LblTTRecPath[i].Text, System.Text.Encoding.GetEncoding("shift_jis"));
+                        using StreamReader srAA = new StreamReader(LblTTRecPath[i].Text, System.Text.Encoding.GetEncoding("shift_jis"));
                         string strAA = "";
                         while (srAA.Peek() >= 0)
                         {

@@ -959,7 +959,7 @@ namespace TTRec録画予約表作成ソフト
                     if (File.Exists(LblTTRecPath[i].Text))
                     {
                         //ストリーム
-                        var TSSr = new StreamReader(LblTTRecPath[i].Text,
+                        using var TSSr = new StreamReader(LblTTRecPath[i].Text,
                             Encoding.GetEncoding("shift_jis"));
                         string TSr1 = "";
 

@@ -2386,7 +2386,7 @@ namespace TTRec録画予約表作成ソフト
                     if (File.Exists(strFile))
                     {
                         decimal dr;
-                        System.IO.StreamReader sr = new System.IO.StreamReader(strFile, Encoding.GetEncoding("shift_jis"));
+                        using System.IO.StreamReader sr = new System.IO.StreamReader(strFile, Encoding.GetEncoding("shift_jis"));
                         string line = "";
                         jINI = 0;
                         while (!(sr.Peek() < 0))
@@ -2446,7 +2446,7 @@ namespace TTRec録画予約表作成ソフト
                     jTS = 0;
                     if (File.Exists(strTTRecPath[TunerNo]))
                     {
-                        System.IO.StreamReader sr = new System.IO.StreamReader(strTTRecPath[TunerNo], Encoding.GetEncoding("shift_jis"));
+                        using System.IO.StreamReader sr = new System.IO.StreamReader(strTTRecPath[TunerNo], Encoding.GetEncoding("shift_jis"));
                         string line = "";
 
                         while (!(sr.Peek() < 0))

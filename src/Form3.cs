@@ -746,7 +746,7 @@ namespace TTRec録画予約表作成ソフト
                     sr5.Close();
 
                     jTS = 0;
-                    System.IO.StreamReader sr4 = new System.IO.StreamReader(LblTTRecPath[jj].Text, System.Text.Encoding.GetEncoding("shift_jis"));
+                    using System.IO.StreamReader sr4 = new System.IO.StreamReader(LblTTRecPath[jj].Text, System.Text.Encoding.GetEncoding("shift_jis"));
                     // 1行分すべて読み込むときはこっちを使用する
                     string s4 = "";
                     while (sr4.Peek() >= 0)
