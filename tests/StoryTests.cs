@@ -70,6 +70,7 @@ namespace TTRec録画予約表作成ソフト.Tests
             Get<TextBox>(story, "StoryExportName").Text = "Story";
             Answer(DialogResult.OK, () => Call(story, "Button23_Click"));
             Assert.Equal(before, Read("Story.txt"));
+            File.Delete(Path.Combine(Dir, "story.txt"));
             Get<TextBox>(story, "StoryExportName").Text = "story";
             Answer(DialogResult.OK, () => Call(story, "Button23_Click"));
             Assert.False(File.Exists(Path.Combine(Dir, "story.txt")));
