@@ -224,9 +224,7 @@ namespace TTRec録画予約表作成ソフト
                     // (TunerViewN = 2) gets Top 22 + 11 = 33 and Left 1, and the fourth gets Left
                     // 1 + 501 = 502. LineDown keeps the lowest Top and anchors everything below
                     // it.
-                    double Leftup = Convert.ToDouble((TunerViewN / 2));
-                    int Leftup2 = (int)Math.Floor(Leftup);
-                    lblTTRecPath[c].Top = 22 + (11 * Leftup2);
+                    lblTTRecPath[c].Top = 22 + (11 * (TunerViewN / 2));
                     if (lblTTRecPath[c].Top > LineDown)
                         LineDown = lblTTRecPath[c].Top;
                     lblTTRecPath[c].Left = 1 + (501 * (TunerViewN % 2));

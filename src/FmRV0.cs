@@ -231,9 +231,6 @@ namespace TTRec録画予約表作成ソフト
                 LblTTRecPath[i].Size = new Size(606, 12);
                 LblTTRecPath[i].TabStop = false;
 
-                double di_ = Convert.ToDouble(i/2);
-                int ii_ = (int)Math.Floor(di_);
-
                 cbxTotalView[i] = new CheckBox();
                 LblTTRecPath[i].Name = "LblTTRecPath " + i.ToString();
                 Controls.Add(LblTTRecPath[i]);
@@ -366,10 +363,7 @@ namespace TTRec録画予約表作成ソフト
                 if (cbxTotalView[i].Checked)
                 {
                     LblTTRecPath[i].Visible = true;
-                    // TunerViewN / 2 is integer division, so the Floor call changes nothing.
-                    double di = Convert.ToDouble(TunerViewN / 2);
-                    int ij = (int)Math.Floor(di);
-                    LblTTRecPath[i].Top = 25 + 11 * ij;
+                    LblTTRecPath[i].Top = 25 + 11 * (TunerViewN / 2);
                     if (LblTTRecPath[i].Top > LineDown)
                     {
                         LineDown = LblTTRecPath[i].Top;

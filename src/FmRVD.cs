@@ -290,9 +290,6 @@ namespace TTRec録画予約表作成ソフト
                 LblTTRecPath[i].Size = new Size(606, 12);
                 LblTTRecPath[i].TabStop = false;
 
-                var LkariY = Convert.ToDouble(i / 2);
-                var HEIGHT = (int)Math.Floor(LkariY);
-
                 cbxTotalView[i] = new CheckBox();
                 LblTTRecPath[i].Name = @"LblTTRecPath " + i;
                 this.Controls.Add(LblTTRecPath[i]);
@@ -459,9 +456,7 @@ namespace TTRec録画予約表作成ソフト
                     // Path labels go two per line, left then right, each 606 px wide and 11 px
                     // apart vertically. LineDown keeps the top of the lowest one for the layout
                     // below.
-                    var TestTX = Convert.ToDouble(TunerViewN / 2);
-                    var TuneriDIV = (int)Math.Floor(TestTX);
-                    LblTTRecPath[i].Top = 25 + (11 * TuneriDIV);
+                    LblTTRecPath[i].Top = 25 + (11 * (TunerViewN / 2));
                     if (LblTTRecPath[i].Top > LineDown)
                         LineDown = LblTTRecPath[i].Top;
                     LblTTRecPath[i].Left = (606 * (TunerViewN % 2)) + 1; // 606 = Label1.Width

@@ -347,10 +347,8 @@ namespace TTRec録画予約表作成ソフト
                 cbxScdCalc[j].Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Regular);
                 cbxScdCalc[j].TabStop = false;
                 cbxScdCalc[j].Left = 2 + (j % 5) * 130;
-                // j / 5 is integer division, so Floor changes nothing. The checkboxes form a
-                // 5-per-row grid, so j = 7 goes to column 2, row 1.
-                Double drgrbScdCalcgetTopj5 = j / 5;
-                cbxScdCalc[j].Top = 13 + 15 * Convert.ToInt32(Math.Floor(drgrbScdCalcgetTopj5));
+                // The checkboxes form a 5-per-row grid, so j = 7 goes to column 2, row 1.
+                cbxScdCalc[j].Top = 13 + 15 * (j / 5);
                 cbxScdCalc[j].ForeColor = Color.Black;
                 cbxScdCalc[j].BackColor = Color.Snow;
                 cbxScdCalc[j].Size = new System.Drawing.Size(130, 16);

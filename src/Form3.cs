@@ -248,10 +248,6 @@ namespace TTRec録画予約表作成ソフト
                 LblTTRecPath[i].Size = new System.Drawing.Size(530, 12);
                 LblTTRecPath[i].TabStop = false;
 
-                // Computed but not used.
-                double tvN = Convert.ToDouble(i / 2);
-                var tVnum = (int)Math.Floor(tvN);
-
                 cbxTotalView[i] = new System.Windows.Forms.CheckBox();
 
                 LblTTRecPath[i].Name = "LblTTRecPath " + i.ToString();
@@ -375,11 +371,9 @@ namespace TTRec録画予約表作成ソフト
             {
                 if (cbxTotalView[i2kari].Checked == true)
                 {
-                    double tVn = Convert.ToDouble(TunerViewN / 2);
                     LblTTRecPath[i2kari].Visible = true;
 
-                    var tVm = (int)Math.Floor(tVn);
-                    LblTTRecPath[i2kari].Top = 25 + 11 * tVm;
+                    LblTTRecPath[i2kari].Top = 25 + 11 * (TunerViewN / 2);
                     if (LblTTRecPath[i2kari].Top > LineDown) LineDown = LblTTRecPath[i2kari].Top;
                     LblTTRecPath[i2kari].Left = 1 + 606 * (TunerViewN % 2);
                     TunerViewN++;
