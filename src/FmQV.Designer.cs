@@ -457,8 +457,8 @@ namespace TTRec録画予約表作成ソフト
             this.MinimumSize = new System.Drawing.Size(1004, 108);
             this.Name = "FmQV";
             this.Text = "～Queries List～ Total Program List Maker for TTRec Version 1.027 made by Mr.Taro 2021.09.01";
-            this.Load += new System.EventHandler(this.Form2_Load);
-            this.SizeChanged += new System.EventHandler(this.FormQview_SizeChanged);
+            this.Load += new System.EventHandler(this.FmQV_Load);
+            this.SizeChanged += new System.EventHandler(this.FmQV_SizeChanged);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

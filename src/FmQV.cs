@@ -46,7 +46,7 @@ namespace TTRec録画予約表作成ソフト
 
 
         // この Form [FmQV] を(TotalProgramListMakerForTTRec機能を)開いた時、
-        private void Form2_Load(object sender, EventArgs e)
+        private void FmQV_Load(object sender, EventArgs e)
         {
             DesktopLocation = new Point(0, 0);
             this.Size = new Size(1004, FormTateSize);
@@ -699,7 +699,7 @@ namespace TTRec録画予約表作成ソフト
         /// Keeps the grid height tied to the form height. The offset uses the LineDown value
         /// computed during load.
         /// </summary>
-        private void FormQview_SizeChanged(object sender, EventArgs e)
+        private void FmQV_SizeChanged(object sender, EventArgs e)
         {
             dataGridView1.Size = new Size(this.Size.Width - 18, this.Size.Height - (int)LineDown - 3 - 38 - 15);
         }

@@ -315,7 +315,7 @@ namespace TTRec録画予約表作成ソフト
             this.MinimumSize = new Size(700, 188);
             this.Name = "Form4";
             this.Text = "～未予約番組チェックリスト～ Total Program List Maker for TTRec Version 1.026 made by Mr.lanleren 2021.05.05";
-            this.Load += new System.EventHandler(this.Form4_Load);
+            this.Load += new System.EventHandler(this.FmRC_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

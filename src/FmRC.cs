@@ -23,7 +23,7 @@ namespace TTRec録画予約表作成ソフト
             InitializeComponent();
         }
 
-        private void Form4_Load(object sender, EventArgs e)
+        private void FmRC_Load(object sender, EventArgs e)
 		{   DesktopLocation = new Point(0, 0);
 			Size = new Size(680, 988);
 			

@@ -234,7 +234,7 @@ namespace TTRec録画予約表作成ソフト
             this.cmdClose.TabIndex = 10058;
             this.cmdClose.Text = "Close";
             this.cmdClose.UseVisualStyleBackColor = false;
-            this.cmdClose.Click += new System.EventHandler(this.cmdClose_Clickk);
+            this.cmdClose.Click += new System.EventHandler(this.cmdClose_Click);
             // 
             // LabelTunerNo
             // 

@@ -196,7 +196,7 @@ namespace TTRec録画予約表作成ソフト
             }
         }
 
-        private void cmdClose_Clickk(System.Object sender, System.EventArgs e)
+        private void cmdClose_Click(System.Object sender, System.EventArgs e)
         {
             tmrClock.Enabled = false; 
             tmrClock.Tick -= new System.EventHandler(tmrClock_Tick);

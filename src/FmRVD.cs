@@ -102,7 +102,7 @@ namespace TTRec録画予約表作成ソフト
         internal Button cmdClose;
         internal Label LabelTunerNo;
 
-        private void FmRV1_Load(object sender, EventArgs e)
+        private void FmRVD_Load(object sender, EventArgs e)
         {
             TableMakedTime = DateTime.Now;
 
@@ -248,7 +248,7 @@ namespace TTRec録画予約表作成ソフト
         /// <summary>
         /// Stops and unhooks the timer before closing, so no tick runs on a closing form.
         /// </summary>
-        private void cmdClose_Clickk(object sender, EventArgs e)
+        private void cmdClose_Click(object sender, EventArgs e)
         {
             this.tmrClock.Enabled = false;
             this.tmrClock.Tick -= this.tmrClock_Tick;
@@ -2466,7 +2466,7 @@ namespace TTRec録画予約表作成ソフト
             this.cmdClose.TabIndex = 10058;
             this.cmdClose.Text = "Close";
             this.cmdClose.UseVisualStyleBackColor = false;
-            this.cmdClose.Click += new System.EventHandler(this.cmdClose_Clickk);
+            this.cmdClose.Click += new System.EventHandler(this.cmdClose_Click);
             // 
             // LabelTunerNo
             // 
@@ -2504,7 +2504,7 @@ namespace TTRec録画予約表作成ソフト
             this.MinimumSize = new System.Drawing.Size(1216, 188);
             this.Name = "FmRVD";
             this.Text = "FmRV1";
-            this.Load += new System.EventHandler(this.FmRV1_Load);
+            this.Load += new System.EventHandler(this.FmRVD_Load);
             this.SizeChanged += new System.EventHandler(this.FmRV_Resized);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
             this.ResumeLayout(false);

@@ -213,7 +213,7 @@ namespace TTRec録画予約表作成ソフト
             }
         }
 
-        private void cmdClose_Clickk(object sender, EventArgs e)
+        private void cmdClose_Click(object sender, EventArgs e)
         {
             // End
             tmrClock.Enabled = false;
