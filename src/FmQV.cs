@@ -256,7 +256,7 @@ namespace TTRec録画予約表作成ソフト
             Label29.Text = Convert.ToString(QueriesGN);
             // Form height grows 18 px per row. With LineDown 22 and 10 rows: 22 + 46 + 11 * 18 + 3
             // + 38 + 7 + 10 = 324. Anything over 997 is capped, and the grid scrolls instead.
-            FormTateSize = (int)(LineDown + 46 + ((QueriesGN + 1L) * 18L) + 3 + 38 + 7 + 10);
+            FormTateSize = LineDown + 46 + ((QueriesGN + 1) * 18) + 3 + 38 + 7 + 10;
             if (FormTateSize > 997)
             {
                 FormTateSize = 997;
@@ -266,15 +266,15 @@ namespace TTRec録画予約表作成ソフト
             this.Size = new Size(1004, FormTateSize);
             // The grid fills the form below the path labels. The same formula is used again on
             // resize so the two stay in step.
-            this.dataGridView1.Size = new Size(this.Size.Width - 18, this.Size.Height - (int)LineDown - 3 - 38 - 15);
+            this.dataGridView1.Size = new Size(this.Size.Width - 18, this.Size.Height - LineDown - 3 - 38 - 15);
 
             // *********************************
             // Queriesの読み込み部分
             // では、一つずつの tunerview の Queries 部分をロードしてすべてを配列にする
             // つまり録画予約ファイルの一行ずつを文字列配列に格納するのである
             // *********************************
-            TSr = new string[20 + 1 + 0 + 0, QueriesGN + 1 + 0 + 1];
-            DaWe = new int[QueriesGN + 0 + 1 + 1];
+            TSr = new string[21, QueriesGN + 2];
+            DaWe = new int[QueriesGN + 2];
 
             jQ = 0;
             for (int cnt = 0; cnt <= 25 - 1; cnt++)
@@ -449,7 +449,7 @@ namespace TTRec録画予約表作成ソフト
                 for (; iQ <= 11; iQ++)
                 {
                     TSp[iQ, jQ] = new Label();
-                    TSp[iQ, jQ].Top = 40 + (int)LineDown + (jQ * 20);
+                    TSp[iQ, jQ].Top = 40 + LineDown + (jQ * 20);
                     TSp[iQ, jQ].Font = new Font("Arial", 8);
                     if ((iQ == 5))
                     {
@@ -599,7 +599,7 @@ namespace TTRec録画予約表作成ソフト
             // *********************************
 
             // ***  以下DataGridViewプロパティ設定部分 ここから
-            dataGridView1.Top = (int)LineDown + 11;
+            dataGridView1.Top = LineDown + 11;
             dataGridView1.Left = 1;
             dataGridView1.Visible = true;
 
@@ -701,7 +701,7 @@ namespace TTRec録画予約表作成ソフト
         /// </summary>
         private void FmQV_SizeChanged(object sender, EventArgs e)
         {
-            dataGridView1.Size = new Size(this.Size.Width - 18, this.Size.Height - (int)LineDown - 3 - 38 - 15);
+            dataGridView1.Size = new Size(this.Size.Width - 18, this.Size.Height - LineDown - 3 - 38 - 15);
         }
         private static string abc123ToHankaku(string s)
         {

@@ -982,7 +982,7 @@ namespace TTRec録画予約表作成ソフト
 
             // Height = path label area + fixed margins + 18 px per row, one extra row for the
             // header. It is capped at 988, the form's maximum.
-            FormTateSize = LineDown + 42 + 62 + 0 + (int)((ReserveGN + 1)*18);
+            FormTateSize = LineDown + 42 + 62 + (ReserveGN + 1)*18;
             if(FormTateSize > 988 )
             {
                 FormTateSize = 988;
@@ -1518,7 +1518,7 @@ namespace TTRec録画予約表作成ソフト
         }
         private void PrintDocument1_PrintPage(System.Object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
-            e.Graphics.DrawImage((Image)memoryImage, 0, 0);
+            e.Graphics.DrawImage(memoryImage, 0, 0);
         }
         private void ButtonPrint_Click(object sender, EventArgs e)
         {

@@ -63,7 +63,7 @@ namespace TTRec録画予約表作成ソフト
         private static DateTime TableMakedTime;
 
         private Bitmap memoryImage;
-        private const int SRCCOPY = 13369376; // SRCCOPY定数
+        private const int SRCCOPY = 0xCC0020; // SRCCOPY定数
 
         internal Label label16;
         private DataGridViewTextBoxColumn StoryNumberThisPerAll;

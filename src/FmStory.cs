@@ -378,7 +378,7 @@ namespace TTRec録画予約表作成ソフト
                     FirstDay[i + 1] = new DateTime(int.Parse(dGV1[12, i].Value.ToString()), int.Parse(dGV1[13, i].Value.ToString()), int.Parse(dGV1[14, i].Value.ToString()), 0, 0, 0);
                     weekNumber[i + 1] = (int)FirstDay[i + 1].DayOfWeek;
                     // DayOfWeek 0..6 picks Sunday..Saturday from the seven-character string.
-                    dGV1[17, i].Value = "日月火水木金土".Substring((int)weekNumber[i + 1], 1);
+                    dGV1[17, i].Value = "日月火水木金土".Substring(weekNumber[i + 1], 1);
 
                     for (int j = 0; j <= 19; j++)
                     {
@@ -525,7 +525,7 @@ namespace TTRec録画予約表作成ソフト
                                 // showed.
                                 if (weekNumber[i] >= 0 & weekNumber[i] <= 6)
                                 {
-                                    dGV1[17, i - 1].Value = "日月火水木金土".Substring((int)weekNumber[i], 1);
+                                    dGV1[17, i - 1].Value = "日月火水木金土".Substring(weekNumber[i], 1);
                                 }
                                 else
                                 {
@@ -1937,7 +1937,7 @@ namespace TTRec録画予約表作成ソフト
                     weekNumber[i] = (int)FirstDay[i].DayOfWeek;
                     // Column 17 is read-only for the user and is written only from here, from Load
                     // and from Export.
-                    dGV1[17, i - 1].Value = "日月火水木金土".Substring((int)weekNumber[i], 1);
+                    dGV1[17, i - 1].Value = "日月火水木金土".Substring(weekNumber[i], 1);
 
                     for (int j = 1; j <= 20; j++)
                     {

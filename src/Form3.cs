@@ -1394,7 +1394,7 @@ namespace TTRec録画予約表作成ソフト
         /// <summary>
         /// The GDI raster code for a direct source copy.
         /// </summary>
-        const int SRCCOPY = 13369376;
+        const int SRCCOPY = 0xCC0020;
         [DllImport("gdi32.dll")]
         private static extern bool BitBlt(
             IntPtr hdcDest, // コピー先デバイスコンテキストのハンドル
