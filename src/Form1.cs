@@ -87,7 +87,6 @@ namespace TTRec録画予約表作成ソフト
             cmdScheduleWeekOfDay.Visible = false;
 
             String s1;
-            String s2;
             // データの保持方法を決めます
             Encoding enc = Encoding.GetEncoding("shift_jis");
             lblStartupPath.Text = Application.StartupPath;
@@ -1306,7 +1305,6 @@ namespace TTRec録画予約表作成ソフト
                 // A 25-slot array. The minute tick and the weekday colouring write to indices
                 // 1..24 only.
                 ScheduleTime = new DateTime[25];
-                System.Globalization.CultureInfo ci = new System.Globalization.CultureInfo("fr-FR", false);
 
                 for (j = 1; j <= 24; j++)
                 {
@@ -1728,8 +1726,6 @@ namespace TTRec録画予約表作成ソフト
 
                         ScheduleTimeClear = false;
 
-                        DateTime cmdTimeAutoExeClicTimeDump;
-                        cmdTimeAutoExeClicTimeDump = DateTime.Now;
                         cmdTimeAutoX.Visible = true;
                         cmdTimeAutoX.PerformClick();
                         cmdTimeAutoX.Visible = false;
@@ -1828,7 +1824,6 @@ namespace TTRec録画予約表作成ソフト
                     // Only the valid rows of the table take part. A row fires its action when the
                     // time is now up to one minute away, and warns when it is one to two minutes
                     // away. With one-minute ticks, each row normally matches each window once.
-                    System.Globalization.CultureInfo ci = new System.Globalization.CultureInfo("fr-FR", false);
                     ScheduleTime = new DateTime[25];
                     for (int j = 1; j <= 24; j++)
                     {
@@ -1909,7 +1904,7 @@ namespace TTRec録画予約表作成ソフト
                                         psi2.Arguments = "/s /f";
                                         psi2.UseShellExecute = false;
                                         psi2.CreateNoWindow = true;
-                                        System.Diagnostics.Process p2 = System.Diagnostics.Process.Start(psi2);
+                                        System.Diagnostics.Process.Start(psi2);
                                     }
                                 }
                                 if ((ScheduleTime[j] - DateTime.Now) > new TimeSpan(0, 1, 0) & (ScheduleTime[j] - DateTime.Now) <= new TimeSpan(0, 2, 0))
@@ -2249,15 +2244,6 @@ namespace TTRec録画予約表作成ソフト
             int Jmax;
             int lines;
 
-            DateTime dt0;
-            dt0 = new DateTime();
-
-            dt2 = dt0;
-            dt2 = dt0;
-
-            dt3 = dt0;
-            dt3 = dt0;
-
             ScheduleTimeCalc = new DateTime[74];
 
             for (int Ji = 0; Ji <= 72; Ji++)
@@ -2584,9 +2570,9 @@ namespace TTRec録画予約表作成ソフト
             }
             else
             {
-                int TestCNT;
+                int MergeCNT;
 
-                TestCNT = 0;
+                MergeCNT = 0;
                 // Merges blocks that overlap or nearly touch, and repeats 11 times so that chains
                 // of merges settle. Two blocks i and j are merged when the window (start −
                 // pre-record, end + suspend) of one meets that of the other, or when j ends within
@@ -2618,8 +2604,8 @@ namespace TTRec録画予約表作成ソフト
                             }
                         }
                     }
-                    TestCNT++;
-                } while (TestCNT <= 10);
+                    MergeCNT++;
+                } while (MergeCNT <= 10);
 
                 // Exchange sort by end time. Sentinels, being the latest date, end up last.
                 for (int i = 1; i <= ReserveGN; i++)
@@ -2795,7 +2781,6 @@ namespace TTRec録画予約表作成ソフト
             //電源スケジュールのScheduleTimeCalc[49］～　[72]へコピー
             if (ScheduleTimeClear == false)
             {
-                System.Globalization.CultureInfo ci = new System.Globalization.CultureInfo("fr-FR", false);
                 for (int j = 1; j <= 24; j++)
                 {
                     DayOK = 0;
