@@ -507,7 +507,7 @@ namespace TTRec録画予約表作成ソフト
                             insST = "";
 
                             Story[StirCNT + 1, RkointST] = "";
-                            if (StirCNT == 18 & string.IsNullOrEmpty("".ToString()))
+                            if (StirCNT == 18)
                                 insST = "1"; //2017/7/27２回目以降に放送される場合があるのでInterに1を代入するように修正
 
 
