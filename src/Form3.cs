@@ -674,19 +674,8 @@ namespace TTRec録画予約表作成ソフト
             // 配列は最初の文字を[1]から始まるので20にしないとだめ
             TSr = new string[20, ReserveGN + 2];
 
-            DateTime[] EndRec = new DateTime[] { };
-            DateTime[] StartRecEx = new DateTime[] { };
-            DateTime[] EndRecEx = new DateTime[] { };
             StartRec = new DateTime[ReserveGN + 1];
-
-            EndRec = new DateTime[ReserveGN + 1];
-            StartRecEx = new DateTime[ReserveGN + 1];
-            EndRecEx = new DateTime[ReserveGN + 1];
-            StartRecEx = new DateTime[ReserveGN + 1];
-            EndRecEx = new DateTime[ReserveGN + 1];
-
-            StartRec = new DateTime[ReserveGN + 1];
-            EndRec = new DateTime[ReserveGN + 1];
+            DateTime[] EndRec = new DateTime[ReserveGN + 1];
             DateTime ldt = new DateTime();
             TAB = new int[16];
 
@@ -1353,10 +1342,9 @@ namespace TTRec録画予約表作成ソフト
             // they cannot be overwritten.
             if (TextBoxExport.Text != "" & !TextBoxExport.Text.Equals("Files_Setting", StringComparison.OrdinalIgnoreCase) & !TextBoxExport.Text.Equals("Ch_Name_and_ID", StringComparison.OrdinalIgnoreCase) & !TextBoxExport.Text.Equals("Queries_TunerNo", StringComparison.OrdinalIgnoreCase) & !TextBoxExport.Text.Equals("Reserves_TunerNo", StringComparison.OrdinalIgnoreCase) & !TextBoxExport.Text.Equals("Memo1", StringComparison.OrdinalIgnoreCase) & !TextBoxExport.Text.Equals("Story", StringComparison.OrdinalIgnoreCase) & !TextBoxExport.Text.Equals("Schedule", StringComparison.OrdinalIgnoreCase))
             {
-                StreamWriter sw = null;
                 string strPath = lblStartupPath.Text + "/" + TextBoxExport.Text + ".txt";
                 Encoding enc = Encoding.GetEncoding("shift_jis");
-                sw = new StreamWriter(strPath, false, enc);
+                StreamWriter sw = new StreamWriter(strPath, false, enc);
                 sw.WriteLine(this.Text + ",,,,,," + lsClock.ToString("yyyy年MM月dd日HH時mm分ss秒"));
                 sw.WriteLine("");
 
