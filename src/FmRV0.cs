@@ -237,27 +237,27 @@ namespace TTRec録画予約表作成ソフト
             }
             // Same 75-line layout as in tmrClock_Tick. Here the paths go into the labels, and
             // those labels are the source for the reserve and ini paths used below.
-            string strConsifurationPath = lblStartupPath.Text + "/Files_Setting.txt";
-                StreamReader srConsifuration = new StreamReader(strConsifurationPath, System.Text.Encoding.GetEncoding("shift_jis"));
+            string strConfigurationPath = lblStartupPath.Text + "/Files_Setting.txt";
+                StreamReader srConfiguration = new StreamReader(strConfigurationPath, System.Text.Encoding.GetEncoding("shift_jis"));
                 int ic_ = 0;
-                while (srConsifuration.Peek() >= 0 & ic_ <= 24 + 25 + 25)
+                while (srConfiguration.Peek() >= 0 & ic_ <= 24 + 25 + 25)
                 {
                     if (ic_ <= 24)
                     {
-                        LblTTRecPath[ic_].Text = srConsifuration.ReadLine();
+                        LblTTRecPath[ic_].Text = srConfiguration.ReadLine();
                         LblTTRecPath[ic_].Text = LblTTRecPath[ic_].Text.Replace(".tvtp", "_Reserves.txt");
                     }
                     if (ic_ >= 25 & ic_ <= 49)
                     {
-                        cbxTotalView[ic_ - 25].Checked = bool.Parse(srConsifuration.ReadLine());
+                        cbxTotalView[ic_ - 25].Checked = bool.Parse(srConfiguration.ReadLine());
                     }
                     if (ic_ >= 50 & ic_ <= 74)
                     {
-                        TvService[ic_ - 50] = srConsifuration.ReadLine();
+                        TvService[ic_ - 50] = srConfiguration.ReadLine();
                     }
                     ic_ += 1;
                 }
-                srConsifuration.Close();
+                srConfiguration.Close();
 
             string strChNameAPath = lblStartupPath.Text + "/Ch_Name_and_ID.txt";
             StreamReader srChNameA = new StreamReader(strChNameAPath, System.Text.Encoding.GetEncoding("shift_jis"));
@@ -760,9 +760,8 @@ namespace TTRec録画予約表作成ソフト
             // below.
             TSr = new string[20, ReserveGN + 2];
             DuplicateTime = new TimeSpan[ReserveGN+2];
-            DateTime[] EndRec =new DateTime[0];
             StartRec = new DateTime[ReserveGN + 1];
-            EndRec = new DateTime[ReserveGN + 1];
+            DateTime[] EndRec = new DateTime[ReserveGN + 1];
             DateTime YobiP = new DateTime();
             TAB = new int[16];
             InsR = "";
@@ -1417,9 +1416,9 @@ namespace TTRec録画予約表作成ソフト
         {
             if (TextBoxExport.Text != ""  & !TextBoxExport.Text.Equals("Files_Setting", StringComparison.OrdinalIgnoreCase) & !TextBoxExport.Text.Equals("Ch_Name_and_ID", StringComparison.OrdinalIgnoreCase) & !TextBoxExport.Text.Equals("Queries_TunerNo", StringComparison.OrdinalIgnoreCase) & !TextBoxExport.Text.Equals("Reserves_TunerNo", StringComparison.OrdinalIgnoreCase) & !TextBoxExport.Text.Equals("Memo1", StringComparison.OrdinalIgnoreCase) & !TextBoxExport.Text.Equals("Story", StringComparison.OrdinalIgnoreCase) & !TextBoxExport.Text.Equals("Schedule", StringComparison.OrdinalIgnoreCase))
             {
-                string strConsifurationPathEx = lblStartupPath.Text + "/" + TextBoxExport.Text + ".txt";
+                string strPath = lblStartupPath.Text + "/" + TextBoxExport.Text + ".txt";
                 Encoding enc = System.Text.Encoding.GetEncoding("shift_jis");
-                using (StreamWriter writer = new StreamWriter(strConsifurationPathEx, false, enc))
+                using (StreamWriter writer = new StreamWriter(strPath, false, enc))
                 {
                     writer.WriteLine(this.Text + ",,,,,," + TableMakedTime.ToString("yyyy年MM月dd日HH時mm分ss秒"));
                     writer.WriteLine("");
