@@ -111,7 +111,6 @@ namespace TTRec録画予約表作成ソフト
 
             this.LabelTunerNo.Visible = false;
 
-            this.lblStartupPath.Visible = false;
             this.lblStartupPath.Visible = true;
             this.lblReserveGN.Visible = false;
             this.lblStartMargin.Visible = false;
@@ -147,9 +146,9 @@ namespace TTRec録画予約表作成ソフト
 
             this.lblStartupPath.Text = Application.StartupPath;
 
-            var Seq1 = this.lblStartupPath.Text + @"/Reserves_TunerNo.txt";
+            var TunerNoPath = this.lblStartupPath.Text + @"/Reserves_TunerNo.txt";
             // Holds the tuner number this form is limited to. It is read only here, at load.
-            this.LabelTunerNo.Text = File.ReadAllText(Seq1, Encoding.GetEncoding("shift_jis"));
+            this.LabelTunerNo.Text = File.ReadAllText(TunerNoPath, Encoding.GetEncoding("shift_jis"));
 
             this.tmrClock = new Timer(this.components);
             // 1 ms makes the first update check run right after load. cmdListView_Click then sets
@@ -334,11 +333,11 @@ namespace TTRec録画予約表作成ソフト
             string StrCh = "";
 
             // ファイルの行数を取得する
-            int RkointCNT = 0;
+            int ChCNT = 0;
             while (Srch.Peek() >= 0)
             {
                 StrCh = Srch.ReadLine();
-                ++RkointCNT;
+                ++ChCNT;
             }
 
             //閉じる
@@ -346,7 +345,7 @@ namespace TTRec録画予約表作成ソフト
 
             // The first pass only counts lines so this table can be sized. The file is then opened
             // a second time to fill it.
-            string[,] RvsId = new string[8, RkointCNT + 1];
+            string[,] RvsId = new string[8, ChCNT + 1];
 
             // もう一度開き直す
             jR = 0;
@@ -477,176 +476,176 @@ namespace TTRec録画予約表作成ソフト
             var storyDecode = Encoding.GetEncoding("shift_jis");
             var storySr = new StreamReader(storyFileP, storyDecode);
             string StrSt = "";
-            int RkointST = 0;
-            int StirCNT = 0;
+            int StoryCNT = 0;
+            int FieldCNT = 0;
             string insST = "";
             while (storySr.Peek() >= 0)
             {
                 StrSt = storySr.ReadLine();
-                ++RkointST;
+                ++StoryCNT;
 
 
                 // -- 150行だけをStory配列に取込む
-                if (RkointST <= 150)
+                if (StoryCNT <= 150)
                 {
                     insST = "";
-                    StirCNT = 0;
+                    FieldCNT = 0;
                     for (int lx = 0; lx <= StrSt.Length - 1; ++lx)
                     {
                         // 行末がカンマの場合
                         if (StrSt.Substring(lx, 1) == "," & lx == StrSt.Length - 1)
                         {
-                            StirCNT = StirCNT + 1;
+                            FieldCNT = FieldCNT + 1;
 
                             // -- 19列目が空欄なら1に置き換える
-                            if (StirCNT == 19 & string.IsNullOrEmpty(insST.ToString()))
+                            if (FieldCNT == 19 & string.IsNullOrEmpty(insST.ToString()))
                                 //2017/7/27２回目以降に放送される場合があるのでInterに1を代入するように修正
                                 insST = "1";
 
-                            Story[StirCNT, RkointST] = insST;
+                            Story[FieldCNT, StoryCNT] = insST;
                             insST = "";
 
-                            Story[StirCNT + 1, RkointST] = "";
-                            if (StirCNT == 18)
+                            Story[FieldCNT + 1, StoryCNT] = "";
+                            if (FieldCNT == 18)
                                 insST = "1"; //2017/7/27２回目以降に放送される場合があるのでInterに1を代入するように修正
 
 
                             // -- 12列目以降が無い場合は既定値で埋める
-                            if (StirCNT == 12)
+                            if (FieldCNT == 12)
                             {
-                                Story[13, RkointST] = "";
-                                Story[14, RkointST] = "";
-                                Story[15, RkointST] = "";
-                                Story[16, RkointST] = "False";
-                                Story[17, RkointST] = "False";
-                                Story[18, RkointST] = "False";
-                                Story[19, RkointST] = "1"; //2017/7/27２回目以降に放送される場合があるのでInterに1を代入するように修正
+                                Story[13, StoryCNT] = "";
+                                Story[14, StoryCNT] = "";
+                                Story[15, StoryCNT] = "";
+                                Story[16, StoryCNT] = "False";
+                                Story[17, StoryCNT] = "False";
+                                Story[18, StoryCNT] = "False";
+                                Story[19, StoryCNT] = "1"; //2017/7/27２回目以降に放送される場合があるのでInterに1を代入するように修正
                             }
 
-                            if (StirCNT == 13)
+                            if (FieldCNT == 13)
                             {
-                                Story[14, RkointST] = "";
-                                Story[15, RkointST] = "";
-                                Story[16, RkointST] = "False";
-                                Story[17, RkointST] = "False";
-                                Story[18, RkointST] = "False";
-                                Story[19, RkointST] = "1"; //2017/7/27２回目以降に放送される場合があるのでInterに1を代入するように修正
+                                Story[14, StoryCNT] = "";
+                                Story[15, StoryCNT] = "";
+                                Story[16, StoryCNT] = "False";
+                                Story[17, StoryCNT] = "False";
+                                Story[18, StoryCNT] = "False";
+                                Story[19, StoryCNT] = "1"; //2017/7/27２回目以降に放送される場合があるのでInterに1を代入するように修正
                             }
 
-                            if (StirCNT == 14)
+                            if (FieldCNT == 14)
                             {
-                                Story[15, RkointST] = "";
-                                Story[16, RkointST] = "False";
-                                Story[17, RkointST] = "False";
-                                Story[18, RkointST] = "False";
-                                Story[19, RkointST] = "1"; //2017/7/27２回目以降に放送される場合があるのでInterに1を代入するように修正
+                                Story[15, StoryCNT] = "";
+                                Story[16, StoryCNT] = "False";
+                                Story[17, StoryCNT] = "False";
+                                Story[18, StoryCNT] = "False";
+                                Story[19, StoryCNT] = "1"; //2017/7/27２回目以降に放送される場合があるのでInterに1を代入するように修正
                             }
 
-                            if (StirCNT == 15)
+                            if (FieldCNT == 15)
                             {
-                                Story[16, RkointST] = "False";
-                                Story[17, RkointST] = "False";
-                                Story[18, RkointST] = "False";
-                                Story[19, RkointST] = "1"; //2017/7/27２回目以降に放送される場合があるのでInterに1を代入するように修正
+                                Story[16, StoryCNT] = "False";
+                                Story[17, StoryCNT] = "False";
+                                Story[18, StoryCNT] = "False";
+                                Story[19, StoryCNT] = "1"; //2017/7/27２回目以降に放送される場合があるのでInterに1を代入するように修正
                             }
 
-                            if (StirCNT == 16)
+                            if (FieldCNT == 16)
                             {
-                                Story[17, RkointST] = "False";
-                                Story[18, RkointST] = "False";
-                                Story[19, RkointST] = "1"; //2017/7/27２回目以降に放送される場合があるのでInterに1を代入するように修正
+                                Story[17, StoryCNT] = "False";
+                                Story[18, StoryCNT] = "False";
+                                Story[19, StoryCNT] = "1"; //2017/7/27２回目以降に放送される場合があるのでInterに1を代入するように修正
                             }
 
-                            if (StirCNT == 17)
+                            if (FieldCNT == 17)
                             {
-                                Story[18, RkointST] = "False";
-                                Story[19, RkointST] = "1"; //2017/7/27２回目以降に放送される場合があるのでInterに1を代入するように修正
+                                Story[18, StoryCNT] = "False";
+                                Story[19, StoryCNT] = "1"; //2017/7/27２回目以降に放送される場合があるのでInterに1を代入するように修正
                             }
 
-                            if (StirCNT == 18)
-                                Story[19, RkointST] =
+                            if (FieldCNT == 18)
+                                Story[19, StoryCNT] =
                                     "1"; //2017/7/27２回目以降に放送される場合があるのでInterに1を代入するように修正
                         }
                         else if (StrSt.Substring(lx, 1) == ",")
                         {
-                            StirCNT = StirCNT + 1;
+                            FieldCNT = FieldCNT + 1;
 
                             // 19列目が空欄なら1に置き換える
-                            if (StirCNT == 19 & string.IsNullOrEmpty(insST.ToString()))
+                            if (FieldCNT == 19 & string.IsNullOrEmpty(insST.ToString()))
                                 //2017/7/27２回目以降に放送される場合があるのでInterに1を代入するように修正
                                 insST = "1";
 
-                            Story[StirCNT, RkointST] = insST;
+                            Story[FieldCNT, StoryCNT] = insST;
                             insST = "";
                         }
                         else if (lx == StrSt.Length - 1)
                         {
                             insST = insST + StrSt.Substring(lx, 1);
 
-                            StirCNT = StirCNT + 1;
+                            FieldCNT = FieldCNT + 1;
 
                             // -- 19列目が空欄なら1に置き換える
-                            if (StirCNT == 19 & string.IsNullOrEmpty(insST.ToString()))
+                            if (FieldCNT == 19 & string.IsNullOrEmpty(insST.ToString()))
                                 //2017/7/27２回目以降に放送される場合があるのでInterに1を代入するように修正
                                 insST = "1";
 
-                            Story[StirCNT, RkointST] = insST;
+                            Story[FieldCNT, StoryCNT] = insST;
                             insST = "";
 
                             // 12列目以降が無い場合は既定値で埋める
-                            if (StirCNT == 12)
+                            if (FieldCNT == 12)
                             {
-                                Story[13, RkointST] = "";
-                                Story[14, RkointST] = "";
-                                Story[15, RkointST] = "";
-                                Story[16, RkointST] = "False";
-                                Story[17, RkointST] = "False";
-                                Story[18, RkointST] = "False";
-                                Story[19, RkointST] = "1"; //2017/7/27２回目以降に放送される場合があるのでInterに1を代入するように修正
+                                Story[13, StoryCNT] = "";
+                                Story[14, StoryCNT] = "";
+                                Story[15, StoryCNT] = "";
+                                Story[16, StoryCNT] = "False";
+                                Story[17, StoryCNT] = "False";
+                                Story[18, StoryCNT] = "False";
+                                Story[19, StoryCNT] = "1"; //2017/7/27２回目以降に放送される場合があるのでInterに1を代入するように修正
                             }
 
-                            if (StirCNT == 13)
+                            if (FieldCNT == 13)
                             {
-                                Story[14, RkointST] = "";
-                                Story[15, RkointST] = "";
-                                Story[16, RkointST] = "False";
-                                Story[17, RkointST] = "False";
-                                Story[18, RkointST] = "False";
-                                Story[19, RkointST] = "1"; //2017/7/27２回目以降に放送される場合があるのでInterに1を代入するように修正
+                                Story[14, StoryCNT] = "";
+                                Story[15, StoryCNT] = "";
+                                Story[16, StoryCNT] = "False";
+                                Story[17, StoryCNT] = "False";
+                                Story[18, StoryCNT] = "False";
+                                Story[19, StoryCNT] = "1"; //2017/7/27２回目以降に放送される場合があるのでInterに1を代入するように修正
                             }
 
-                            if (StirCNT == 14)
+                            if (FieldCNT == 14)
                             {
-                                Story[15, RkointST] = "";
-                                Story[16, RkointST] = "False";
-                                Story[17, RkointST] = "False";
-                                Story[18, RkointST] = "False";
-                                Story[19, RkointST] = "1"; //2017/7/27２回目以降に放送される場合があるのでInterに1を代入するように修正
+                                Story[15, StoryCNT] = "";
+                                Story[16, StoryCNT] = "False";
+                                Story[17, StoryCNT] = "False";
+                                Story[18, StoryCNT] = "False";
+                                Story[19, StoryCNT] = "1"; //2017/7/27２回目以降に放送される場合があるのでInterに1を代入するように修正
                             }
 
-                            if (StirCNT == 15)
+                            if (FieldCNT == 15)
                             {
-                                Story[16, RkointST] = "False";
-                                Story[17, RkointST] = "False";
-                                Story[18, RkointST] = "False";
-                                Story[19, RkointST] = "1"; //2017/7/27２回目以降に放送される場合があるのでInterに1を代入するように修正
+                                Story[16, StoryCNT] = "False";
+                                Story[17, StoryCNT] = "False";
+                                Story[18, StoryCNT] = "False";
+                                Story[19, StoryCNT] = "1"; //2017/7/27２回目以降に放送される場合があるのでInterに1を代入するように修正
                             }
 
-                            if (StirCNT == 16)
+                            if (FieldCNT == 16)
                             {
-                                Story[17, RkointST] = "False";
-                                Story[18, RkointST] = "False";
-                                Story[19, RkointST] = "1"; //2017/7/27２回目以降に放送される場合があるのでInterに1を代入するように修正
+                                Story[17, StoryCNT] = "False";
+                                Story[18, StoryCNT] = "False";
+                                Story[19, StoryCNT] = "1"; //2017/7/27２回目以降に放送される場合があるのでInterに1を代入するように修正
                             }
 
-                            if (StirCNT == 17)
+                            if (FieldCNT == 17)
                             {
-                                Story[18, RkointST] = "False";
-                                Story[19, RkointST] = "1"; //2017/7/27２回目以降に放送される場合があるのでInterに1を代入するように修正
+                                Story[18, StoryCNT] = "False";
+                                Story[19, StoryCNT] = "1"; //2017/7/27２回目以降に放送される場合があるのでInterに1を代入するように修正
                             }
 
-                            if (StirCNT == 18)
-                                Story[19, RkointST] =
+                            if (FieldCNT == 18)
+                                Story[19, StoryCNT] =
                                     "1"; //2017/7/27２回目以降に放送される場合があるのでInterに1を代入するように修正
                         }
                         else
@@ -664,7 +663,7 @@ namespace TTRec録画予約表作成ソフト
             
             // Searches from the end for the last series row. Setting Ri to 1 makes the loop stop
             // after this pass.
-            for (int Ri = 150; Ri >= 1; Ri += -1)
+            for (int Ri = 150; Ri >= 1; Ri -= 1)
             {
                 if (!string.IsNullOrEmpty(Story[1, Ri]))
                 {
@@ -787,7 +786,7 @@ namespace TTRec録画予約表作成ソフト
             }
 
 
-            for (int Ri = 1; Ri <= S; Ri = Ri + (1))
+            for (int Ri = 1; Ri <= S; Ri = Ri + 1)
             {
                 DayOK = 0;
 
@@ -893,7 +892,7 @@ namespace TTRec録画予約表作成ソフト
             this.dataGridView1.ColumnCount = 18;
             this.dataGridView1.RowTemplate.Height = 18;
             this.dataGridView1.Rows.Clear(); //前回の行を消す
-            for (int lx = 1; lx <= ReserveGN; lx = lx + (1))
+            for (int lx = 1; lx <= ReserveGN; lx = lx + 1)
                 dataGridView1.Rows.Add(new object[]
                 {
                     "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "",
@@ -902,10 +901,9 @@ namespace TTRec録画予約表作成ソフト
             // Reservation arrays are used from index 1. Row jR of the grid is index jR-1.
             TSr = new string[20, ReserveGN + 2];
             DuplicateTime = new TimeSpan[ReserveGN + 2];
-            var StEnd = new DateTime[0];
             StartRec = new DateTime[ReserveGN + 1];
-            StEnd = new DateTime[ReserveGN + 1];
-            DateTime aDeg;
+            var EndRec = new DateTime[ReserveGN + 1];
+            DateTime YobiP;
             TAB = new int[16];
             InsR = "";
             jR = 0;
@@ -1015,7 +1013,7 @@ namespace TTRec録画予約表作成ソフト
                             // be tested first, or a single-character test would leave "!" in the
                             // value.
                             if (TSr[6, jR].Substring(TSr[6, jR].Length - 2, 2) == "!#")
-                                StEnd[jR] = DateTime.ParseExact(
+                                EndRec[jR] = DateTime.ParseExact(
                                         (TSr[5, jR].Replace(@"-", @"/")).Replace(@"T", @" "),
                                         "yyyy/MM/dd HH:mm:ss", null)
                                     .AddSeconds(-1 * int.Parse(TSr[15, jR].ToString()))
@@ -1026,7 +1024,7 @@ namespace TTRec録画予約表作成ソフト
                                          1) ==
                                      "!" | TSr[6, jR].Substring(TSr[6, jR].Length - 1, 1) ==
                                      "#")
-                                StEnd[jR] = DateTime.ParseExact(
+                                EndRec[jR] = DateTime.ParseExact(
                                         (TSr[5, jR].Replace(@"-", @"/")).Replace(@"T", @" "),
                                         "yyyy/MM/dd HH:mm:ss", null)
                                     .AddSeconds(-1 * int.Parse(TSr[15, jR].ToString()))
@@ -1034,7 +1032,7 @@ namespace TTRec録画予約表作成ソフト
                                     .Add(TimeSpan.Parse(TSr[6, jR].Substring(0,
                                         TSr[6, jR].Length - 1)));
                             else
-                                StEnd[jR] = DateTime.ParseExact(
+                                EndRec[jR] = DateTime.ParseExact(
                                         (TSr[5, jR].Replace(@"-", @"/")).Replace(@"T", @" "),
                                         "yyyy/MM/dd HH:mm:ss", null)
                                     .AddSeconds(-1 * int.Parse(TSr[15, jR].ToString()))
@@ -1083,36 +1081,36 @@ namespace TTRec録画予約表作成ソフト
                                     // shared. Example: X 20:00-21:00, V 19:30-20:15 gives
                                     // 00:15:00.
                                     if (StartRec[V] < StartRec[X] &
-                                        StEnd[V] >= StartRec[X] &
-                                        StEnd[V] < StEnd[X])
+                                        EndRec[V] >= StartRec[X] &
+                                        EndRec[V] < EndRec[X])
                                     {
                                         DuplicateTime[X] = DuplicateTime[X].Add(
-                                            StEnd[V] - StartRec[X]);
+                                            EndRec[V] - StartRec[X]);
                                     }
 
                                     // V starts before X and ends at or after X's end. All of X is
                                     // covered, so X's whole length is added.
                                     if (StartRec[V] < StartRec[X] &
-                                        StEnd[V] >= StEnd[X])
+                                        EndRec[V] >= EndRec[X])
                                         DuplicateTime[X] = DuplicateTime[X].Add(
-                                            StEnd[X] - StartRec[X]);
+                                            EndRec[X] - StartRec[X]);
 
                                     // V starts at or after X and ends before X's end. V lies
                                     // inside X, so V's whole length is added. Example: X
                                     // 20:00-21:00, V 20:10-20:40 gives 00:30:00.
                                     if (StartRec[V] >= StartRec[X] &
-                                        StEnd[V] < StEnd[X])
+                                        EndRec[V] < EndRec[X])
                                         DuplicateTime[X] = DuplicateTime[X].Add(
-                                            StEnd[V] - StartRec[V]);
+                                            EndRec[V] - StartRec[V]);
 
                                     // V starts inside X and ends at or after X's end. Only X's
                                     // tail is shared. The four cases do not overlap, so each pair
                                     // adds at most once.
                                     if (StartRec[V] >= StartRec[X] &
-                                        StartRec[V] <= StEnd[X] &
-                                        StEnd[V] >= StEnd[X])
+                                        StartRec[V] <= EndRec[X] &
+                                        EndRec[V] >= EndRec[X])
                                         DuplicateTime[X] = DuplicateTime[X].Add(
-                                            StEnd[X] - StartRec[V]);
+                                            EndRec[X] - StartRec[V]);
                                 }
                             }
                         }
@@ -1130,25 +1128,25 @@ namespace TTRec録画予約表作成ソフト
             }
 
             //開始日時順に並び替え
-            for (jR = 1; jR <= ReserveGN; jR = jR + (1))
-            for (iR = jR + 1; iR <= ReserveGN; iR = iR + (1))
+            for (jR = 1; jR <= ReserveGN; jR = jR + 1)
+            for (iR = jR + 1; iR <= ReserveGN; iR = iR + 1)
                 if (StartRec[jR] > StartRec[iR])
                 {
-                    aDeg = StartRec[jR];
+                    YobiP = StartRec[jR];
                     StartRec[jR] = StartRec[iR];
-                    StartRec[iR] = aDeg;
-                    aDeg = StEnd[jR];
-                    StEnd[jR] = StEnd[iR];
-                    StEnd[iR] = aDeg;
-                    int kxxr = 1;
-                    while (kxxr <= 19)
+                    StartRec[iR] = YobiP;
+                    YobiP = EndRec[jR];
+                    EndRec[jR] = EndRec[iR];
+                    EndRec[iR] = YobiP;
+                    int k = 1;
+                    while (k <= 19)
                     {
                         // Column ReserveGN+1 of TSr is a spare slot used for the swap. That is why
                         // TSr is sized ReserveGN+2.
-                        TSr[kxxr, ReserveGN + 1] = TSr[kxxr, jR];
-                        TSr[kxxr, jR] = TSr[kxxr, iR];
-                        TSr[kxxr, iR] = TSr[kxxr, ReserveGN + 1];
-                        ++kxxr;
+                        TSr[k, ReserveGN + 1] = TSr[k, jR];
+                        TSr[k, jR] = TSr[k, iR];
+                        TSr[k, iR] = TSr[k, ReserveGN + 1];
+                        ++k;
                     }
                 }
 
@@ -1183,12 +1181,12 @@ namespace TTRec録画予約表作成ソフト
             TAB[15] = 57;
 
 
-            for (jR = 1; jR <= ReserveGN; jR = jR + (1))
+            for (jR = 1; jR <= ReserveGN; jR = jR + 1)
             {
                 for (iR = 1;
                     iR <=
                     16;
-                    iR = iR + (1))
+                    iR = iR + 1)
                 {
                     if (iR == 2)
                     {
@@ -1203,7 +1201,7 @@ namespace TTRec録画予約表作成ソフト
             }
 
 
-            for (jR = 1; jR <= ReserveGN; jR = jR + (1))
+            for (jR = 1; jR <= ReserveGN; jR = jR + 1)
             {
                 // Status column: "!#" is tested before the single-character suffixes. Col 10 not
                 // "0" marks a watch-only entry. Otherwise the sorted position is shown.
@@ -1218,7 +1216,7 @@ namespace TTRec録画予約表作成ソフト
                 else
                     dataGridView1[0, jR - 1].Value = jR.ToString("000");
                 dataGridView1[2, jR - 1].Value = StartRec[jR].ToLongTimeString();
-                dataGridView1[3, jR - 1].Value = StEnd[jR].ToLongTimeString();
+                dataGridView1[3, jR - 1].Value = EndRec[jR].ToLongTimeString();
                 dataGridView1[13, jR - 1].Value = TSr[17, jR].ToString();
                 dataGridView1[12, jR - 1].Value = TSr[16, jR].ToString();
                 dataGridView1[17, jR - 1].Value = TSr[19, jR];
@@ -1245,11 +1243,11 @@ namespace TTRec録画予約表作成ソフト
                                                       new TimeSpan(0, 0, int.Parse(TSr[15, jR]))).ToString();
 
                 // Ch_Name_and_ID.txt からサービス名を取得する
-                for (int i = 0; i <= RkointCNT; i++)
+                for (int i = 0; i <= ChCNT; i++)
                     if (TSr[2, jR] == RvsId[1, i] & TSr[3, jR] == RvsId[2, i])
                     {
                         dataGridView1[5, jR - 1].Value = RvsId[3, i].ToString();
-                        i = RkointCNT;
+                        i = ChCNT;
                     }
 
                 TSr[7, jR] = abc123ToHankaku(TSr[7, jR]);
@@ -1271,7 +1269,7 @@ namespace TTRec録画予約表作成ソフト
                 }
 
                 // 番組名がStory.txtの番組名を含む場合、話数等を表示する
-                for (int tx = 1; tx <= S; tx = tx + (1))
+                for (int tx = 1; tx <= S; tx = tx + 1)
                 {
                     DayOK = 0;
                     if (Story[1, tx] == null |
@@ -1360,7 +1358,7 @@ namespace TTRec録画予約表作成ソフト
                         Ri <=
                         TSr[7, jR].Length - Story[1, tx]
                             .Length;
-                        Ri = Ri + (1))
+                        Ri = Ri + 1)
                         {
                             // Only the first place the series title appears inside the event name
                             // is used. Setting Ri to the last start position ends the scan.
@@ -1410,9 +1408,9 @@ namespace TTRec録画予約表作成ソフト
             dataGridView1.Visible = true;
 
             // 曜日別の背景色とチューナー別の文字色を付ける
-            for (iR = 1; iR <= ReserveGN; iR = iR + (1))
+            for (iR = 1; iR <= ReserveGN; iR = iR + 1)
             {
-                for (jR = 1; jR <= 16; jR = jR + (1))
+                for (jR = 1; jR <= 16; jR = jR + 1)
                 {
                     // Row background follows the weekday of the start plus 30 seconds, consistent
                     // with the Day column.
@@ -1477,7 +1475,7 @@ namespace TTRec録画予約表作成ソフト
                 // Tuner column gets the two-digit tuner number plus T, S or M for the service
                 // type. Colour cycles through 12 shades by tuner number, so tuners 0 and 12 share
                 // a colour.
-                for (int kx = 0; kx <= 24; kx = kx + (1))
+                for (int kx = 0; kx <= 24; kx = kx + 1)
                     if (TSr[18, iR].ToString() == "0" + kx |
                         TSr[18, iR].ToString() == kx.ToString())
                         switch (TvService[kx])
@@ -1735,7 +1733,7 @@ namespace TTRec録画予約表作成ソフト
             }
 
             //重複の無い予約の行は表示しない
-            for (iR = 1; iR <= ReserveGN; iR = iR + (1))
+            for (iR = 1; iR <= ReserveGN; iR = iR + 1)
                 if ((string)dataGridView1[17, iR - 1].Value == "00:00:00")
                 {
                     dataGridView1.Rows[iR - 1].Visible = false;
@@ -1762,18 +1760,18 @@ namespace TTRec録画予約表作成ソフト
                 !TextBoxExport.Text.Equals("Reserves_TunerNo", StringComparison.OrdinalIgnoreCase) && !TextBoxExport.Text.Equals("Memo1", StringComparison.OrdinalIgnoreCase) &&
                 !TextBoxExport.Text.Equals("Story", StringComparison.OrdinalIgnoreCase) && !TextBoxExport.Text.Equals("Schedule", StringComparison.OrdinalIgnoreCase))
             {
-                string FoundPathSt = lblStartupPath.Text + @"/" + TextBoxExport.Text + @".txt";
-                var FoundTVformatST = Encoding.GetEncoding("shift_jis");
-                using (var writerST = new StreamWriter(FoundPathSt, false, FoundTVformatST))
+                string strPath = lblStartupPath.Text + @"/" + TextBoxExport.Text + @".txt";
+                var enc = Encoding.GetEncoding("shift_jis");
+                using (var writer = new StreamWriter(strPath, false, enc))
                 {
                     // The first line is the window title plus commas, so the build time lands in a
                     // later column of a CSV view.
-                    writerST.WriteLine(Text + @",,,,,," +
+                    writer.WriteLine(Text + @",,,,,," +
                                        TableMakedTime.ToString("yyyy年MM月dd日HH時mm分ss秒"));
 
 
-                    writerST.WriteLine(@"");
-                    writerST.WriteLine(this.dataGridView1.Columns[0].HeaderText + @"," +
+                    writer.WriteLine(@"");
+                    writer.WriteLine(this.dataGridView1.Columns[0].HeaderText + @"," +
                                        this.dataGridView1.Columns[1].HeaderText + @"," +
                                        this.dataGridView1.Columns[2].HeaderText + @"," +
                                        this.dataGridView1.Columns[3].HeaderText + @"," +
@@ -1795,7 +1793,7 @@ namespace TTRec録画予約表作成ソフト
                     // overlap are skipped. An empty cell becomes an empty field through ?.
                     for (int RR = 1; RR <= ReserveGN; RR++)
                         if (this.dataGridView1.Rows[RR - 1].Visible)
-                        writerST.WriteLine(this.dataGridView1[0, RR - 1].Value?.ToString() + @"," +
+                        writer.WriteLine(this.dataGridView1[0, RR - 1].Value?.ToString() + @"," +
                                            this.dataGridView1[1, RR - 1].Value?.ToString() + @"," +
                                            this.dataGridView1[2, RR - 1].Value?.ToString() + @"," +
                                            this.dataGridView1[3, RR - 1].Value?.ToString() + @"," +
@@ -1813,7 +1811,7 @@ namespace TTRec録画予約表作成ソフト
                                            this.dataGridView1[15, RR - 1].Value?.ToString() + @"," +
                                            this.dataGridView1[16, RR - 1].Value?.ToString() + @"," +
                                            this.dataGridView1[17, RR - 1].Value?.ToString());
-                    writerST.Close();
+                    writer.Close();
                 }
             }
         }
