@@ -294,13 +294,11 @@ namespace TTRec録画予約表作成ソフト
             }
             srCh.Close();
 
-            string[,] strCHID;
-            strCHID = new string[8, MaxstrCh + 1];
+            string[,] strCHID = new string[8, MaxstrCh + 1];
 
             System.IO.StreamReader sr = new System.IO.StreamReader(strFilePath, Encoding.GetEncoding("shift_jis"));
 
             string s;
-            s = "";
             while (sr.Peek() >= 0)
             {
                 s = sr.ReadLine();
@@ -367,20 +365,20 @@ namespace TTRec録画予約表作成ソフト
             LineDown = 0;
             // Shown path labels are laid out two per row: column by parity, row by index / 2.
             // LineDown records the lowest label top, used to place the grid.
-            for (int i2kari = 0; i2kari <= 17; i2kari++)
+            for (int i = 0; i <= 17; i++)
             {
-                if (cbxTotalView[i2kari].Checked == true)
+                if (cbxTotalView[i].Checked == true)
                 {
-                    LblTTRecPath[i2kari].Visible = true;
+                    LblTTRecPath[i].Visible = true;
 
-                    LblTTRecPath[i2kari].Top = 25 + 11 * (TunerViewN / 2);
-                    if (LblTTRecPath[i2kari].Top > LineDown) LineDown = LblTTRecPath[i2kari].Top;
-                    LblTTRecPath[i2kari].Left = 1 + 606 * (TunerViewN % 2);
+                    LblTTRecPath[i].Top = 25 + 11 * (TunerViewN / 2);
+                    if (LblTTRecPath[i].Top > LineDown) LineDown = LblTTRecPath[i].Top;
+                    LblTTRecPath[i].Left = 1 + 606 * (TunerViewN % 2);
                     TunerViewN++;
                 }
                 else
                 {
-                    LblTTRecPath[i2kari].Visible = false;
+                    LblTTRecPath[i].Visible = false;
                 }
             }
 
@@ -398,7 +396,6 @@ namespace TTRec録画予約表作成ソフト
             System.IO.StreamReader sr2 = new System.IO.StreamReader(strFilePath, enc);
 
             string s2;
-            s2 = "";
 
             int k2 = 0;
             int jj2 = 0;
