@@ -73,7 +73,7 @@ namespace TTRec録画予約表作成ソフト
             {
                 lblTTRecPath[Lc2] = new Label();
                 lblTTRecPath[Lc2].AutoSize = false;
-                lblTTRecPath[Lc2].Font = new Font("MS UI Gothic", Convert.ToSingle(8));
+                lblTTRecPath[Lc2].Font = new Font("MS UI Gothic", 8);
                 lblTTRecPath[Lc2].Size = new Size(500, 12);
                 lblTTRecPath[Lc2].TabStop = false;
                 lblTTRecPath[Lc2].Visible = false;
@@ -86,8 +86,8 @@ namespace TTRec録画予約表作成ソフト
             // 保存ファイル「Files_Setting.txt」から、各 TTRec 関連ファイル[Files]を
             // 順次ロードして、対応する「lblTTRecPath」(ラベル)プロパティに書き込む
             var enc = Encoding.GetEncoding("shift_jis");
-            string InipathFz = lblStartupPath.Text + "/Files_Setting.txt";
-            var objSr = new StreamReader(InipathFz, Encoding.GetEncoding("shift_jis"));
+            string FilesSettingPath = lblStartupPath.Text + "/Files_Setting.txt";
+            var objSr = new StreamReader(FilesSettingPath, Encoding.GetEncoding("shift_jis"));
             // Reads at most 75 lines, stopping early at end of file: lines 0-24 are the export
             // paths, 25-49 the per-tuner "True"/"False" view flags, and 50-74 the service names
             // ("DTT", "BS/CS110", "Multi").
@@ -118,10 +118,10 @@ namespace TTRec録画予約表作成ソフト
                 }
             }
             objSr.Close();
-            string TKPth = lblStartupPath.Text + "/Ch_Name_and_ID.txt";
+            string ChNamePath = lblStartupPath.Text + "/Ch_Name_and_ID.txt";
             // 「Ch_Name_and_ID.txt」ファイルの行数を調べ、
             // 普通一行ずつダウンロードしているのを２時元配列に一気にコピーする
-            var objSrCh_Name_and_ID = new StreamReader(TKPth, Encoding.GetEncoding("shift_jis"));
+            var objSrCh_Name_and_ID = new StreamReader(ChNamePath, Encoding.GetEncoding("shift_jis"));
             string valueCh_Name_and_ID = "";
             int Ch_TableGN1 = 0;
             while (objSrCh_Name_and_ID.Peek() >= 0)
@@ -132,7 +132,7 @@ namespace TTRec録画予約表作成ソフト
             objSrCh_Name_and_ID.Close();
             // ----------------
             string[,] Ch_TableR = new string[3 + 1, Ch_TableGN1 + 1];
-            var objSrCh_Name_and_ID2 = new StreamReader(TKPth, Encoding.GetEncoding("shift_jis"));
+            var objSrCh_Name_and_ID2 = new StreamReader(ChNamePath, Encoding.GetEncoding("shift_jis"));
             string valueCh_Name_and_ID2 = "";
             jQ = 0;
             while (objSrCh_Name_and_ID2.Peek() >= 0)   // テキストを末尾まで読み込む(２次元配列に挿入していく)
@@ -143,7 +143,7 @@ namespace TTRec録画予約表作成ソフト
                 iQ = 0;
                 // For example, "a,b,c" gives [1] = "a", [2] = "b", [3] = "c". A trailing comma
                 // adds no empty field.
-                for (int c = 0, loopTo = valueCh_Name_and_ID2.Length - 1; c <= loopTo; c++)
+                for (int c = 0; c <= valueCh_Name_and_ID2.Length - 1; c++)
                 {
                     if (Convert.ToChar(valueCh_Name_and_ID2.Substring(c, 1)) == ',')
                     {
@@ -287,13 +287,11 @@ namespace TTRec録画予約表作成ソフト
                     // 録画予約情報ファイルのパスを Ini ファイルのいパスに置き換え中
                     var objSrIni = new StreamReader(lblTTRecPath[cnt].Text.Substring(0, lblTTRecPath[cnt].Text.Length - 12) + ".ini", Encoding.GetEncoding("shift_jis"));
                     string value = "";
-                    int ExeFileLRecGN = 0;
                     // StartMargin and EndMargin hold this tuner's ini values while its rows are
                     // read, and fill each of its rows whose margin is "-1".
                     while (objSrIni.Peek() >= 0)
                     {
                         value = objSrIni.ReadLine();
-                        ExeFileLRecGN = ExeFileLRecGN + 1;
                         // The length check keeps Substring(0, 11) in range. The value is read from
                         // character 12 on, which assumes one separator character, for example
                         // "StartMargin=30" gives "30".
@@ -329,7 +327,7 @@ namespace TTRec録画予約表作成ソフト
                         // A field is stored only when a tab ends it, or when the line's last
                         // character ends it. A line ending in a tab therefore leaves no final
                         // empty field, and an empty line stores nothing but still takes a row.
-                        for (int c2 = 0, loopTo2 = value2.Length - 1; c2 <= loopTo2; c2++)
+                        for (int c2 = 0; c2 <= value2.Length - 1; c2++)
                         {
                             if (Convert.ToChar(value2.Substring(c2, 1)) == '\t')
                             {
@@ -415,16 +413,13 @@ namespace TTRec録画予約表作成ソフト
                 {
                     if (DaWe[x] < DaWe[y])
                     {
+                        int i = 1;
+                        while (i <= 20)
                         {
-                            var withBlock = TSr;
-                            int iii = 1;
-                            while (iii <= 20)
-                            {
-                                withBlock[iii, QueriesGN + 1] = withBlock[iii, x];
-                                withBlock[iii, x] = withBlock[iii, y];
-                                withBlock[iii, y] = withBlock[iii, QueriesGN + 1];
-                                iii = iii + 1;
-                            }
+                            TSr[i, QueriesGN + 1] = TSr[i, x];
+                            TSr[i, x] = TSr[i, y];
+                            TSr[i, y] = TSr[i, QueriesGN + 1];
+                            i = i + 1;
                         }
                         DaWe[QueriesGN + 1] = DaWe[x];
                         DaWe[x] = DaWe[y];
