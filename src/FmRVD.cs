@@ -794,7 +794,6 @@ namespace TTRec録画予約表作成ソフト
                     if (Story[5, Ri] != null & Story[5, Ri] != "")
                         if (Story[6, Ri] != null & Story[6, Ri] != "")
                             if (Story[7, Ri] != null)
-                                if (Story[7, Ri] != null)
                                     if (Story[8, Ri] != null & Story[8, Ri] != "")
                                     {
                                         // Year and month are range-checked first, because the
