@@ -38,7 +38,7 @@ namespace TTRec録画予約表作成ソフト
             {
                 string SR1_Name;
                 SR1_Name = Application.StartupPath + "/Story.txt" ;
-                // The list file is read as Shift_JIS text.
+                // Story.txt is read as Shift_JIS text.
                 var textEncoding = Encoding.GetEncoding("Shift_JIS");
                 using var f = new StreamReader(SR1_Name, textEncoding);
                 string LI;
