@@ -1,5 +1,3 @@
-#pragma warning disable 8618
-
 using System;
 using System.Drawing;
 using System.Drawing.Printing;
