@@ -1067,13 +1067,13 @@ namespace TTRec録画予約表作成ソフト
                 // Looks up the service name by matching both channel ids against the comma fields
                 // 1 and 2 of Ch_Name_and_ID.txt. Setting the index to iJ stops the loop at the
                 // first match.
-                for (int ImportTsv = 0; ImportTsv <= iJ; ImportTsv += 1)
+                for (int iCh = 0; iCh <= iJ; iCh += 1)
                 {
-                    if (TSr[2, ij] == strCh_NameA[1, ImportTsv] && TSr[3, ij] == strCh_NameA[2, ImportTsv])
+                    if (TSr[2, ij] == strCh_NameA[1, iCh] && TSr[3, ij] == strCh_NameA[2, iCh])
                     {
 
-                        dataGridView1[5, ij - 1].Value = strCh_NameA[3, ImportTsv].ToString();
-                        ImportTsv = iJ;
+                        dataGridView1[5, ij - 1].Value = strCh_NameA[3, iCh].ToString();
+                        iCh = iJ;
                     }
                 }
                 TSr[7, ij] = abc123ToHankaku(TSr[7, ij]);
